@@ -7,15 +7,8 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Runtime.InteropServices;
 
-using ArchestrA;
-using ArchestrA.Editor;
-
 using ArchestraEditorFramework;
-using aaUserDefinedDialogML;
-using aaUserDefinedImportExportML;
-using aaTemplateDefinitionML;
 using CymeTix;
-using aaUserDefinedDataType;
 
 
 #region Editor Class UserDefinedEditorEd
@@ -56,6 +49,14 @@ namespace UserDefinedEditor
 		eAccessRO = 1,
 		eAccessRW = 2,
 		eAccessWO = 3
+	}
+
+	/// <summary>
+	/// Data type codes; numeric types are greater than eDataTypeBool.
+	/// </summary>
+	public enum eDataType
+	{
+		eDataTypeBool = 1
 	}
 	#endregion
 

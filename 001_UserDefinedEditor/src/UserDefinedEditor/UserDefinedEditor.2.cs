@@ -5,19 +5,6 @@ using System.Reflection;
 using System.IO;
 using Microsoft.Win32;
 
-using ArchestrA;
-using ArchestrA.ConfigTools;
-using ArchestrA.Tools;
-
-using ArchestrA.UserDefinedEditor;
-using ArchestrA.UserDefinedEditor.AnalogAttributePanel;
-using ArchestrA.UserDefinedEditor.AttributeSelectionPanel;
-using ArchestrA.UserDefinedEditor.DiscreteAttributePanel;
-
-using ArchestrA.GRAccess;
-
-using ArchestrA.CLEMConfigServices;
-
 namespace UserDefinedEditor
 	{
 /*********************************************************************

@@ -667,19 +667,19 @@ namespace UserDefinedEditor
                 if (conversionModeComboBox.SelectedIndex == Convert.ToInt32(1))
                 {
                     //linear
-                    if (Convert.ToString(GetData(attrNameTextBox.Text + ".EURangeMin", "lock")).CompareTo("MxLockedInParent") != 0)
+                    if (Convert.ToString(GetData(attrNameTextBox.Text + ".EngUnitsRangeMin", "lock")).CompareTo("MxLockedInParent") != 0)
                     {
                         EURangeMinTextBox.Enabled = false;
                         lockEURangeMin.Enabled = false;
                         securityEURangeMin.Enabled = false;
                     }
-                    if (Convert.ToString(GetData(attrNameTextBox.Text + ".EURangeMax", "lock")).CompareTo("MxLockedInParent") != 0)
+                    if (Convert.ToString(GetData(attrNameTextBox.Text + ".EngUnitsRangeMax", "lock")).CompareTo("MxLockedInParent") != 0)
                     {
                         EURangeMaxTextBox.Enabled = false;
                         lockEURangeMax.Enabled = false;
                         securityEURangeMax.Enabled = false;
                     }
-                    if (Convert.ToString(GetData(attrNameTextBox.Text + ".clampEnabled", "lock")).CompareTo("MxLockedInParent") != 0)
+                    if (Convert.ToString(GetData(attrNameTextBox.Text + ".ClampEnabled", "lock")).CompareTo("MxLockedInParent") != 0)
                     {
                         clampEnabledCheckBox.Enabled = false;
                         lockclampEnabled.Enabled = false;
@@ -689,19 +689,19 @@ namespace UserDefinedEditor
                 else if (conversionModeComboBox.SelectedIndex == Convert.ToInt32(0))
                 {
                     //none
-                    if (Convert.ToString(GetData(attrNameTextBox.Text + ".EURangeMin", "lock")).CompareTo("MxLockedInParent") != 0)
+                    if (Convert.ToString(GetData(attrNameTextBox.Text + ".EngUnitsRangeMin", "lock")).CompareTo("MxLockedInParent") != 0)
                     {
                         EURangeMinTextBox.Enabled = true;
                         lockEURangeMin.Enabled = true;
                         securityEURangeMin.Enabled = true;
                     }
-                    if (Convert.ToString(GetData(attrNameTextBox.Text + ".EURangeMax", "lock")).CompareTo("MxLockedInParent") != 0)
+                    if (Convert.ToString(GetData(attrNameTextBox.Text + ".EngUnitsRangeMax", "lock")).CompareTo("MxLockedInParent") != 0)
                     {
                         EURangeMaxTextBox.Enabled = true;
                         lockEURangeMax.Enabled = true;
                         securityEURangeMax.Enabled = true;
                     }
-                    if (Convert.ToString(GetData(attrNameTextBox.Text + ".clampEnabled", "lock")).CompareTo("MxLockedInParent") != 0)
+                    if (Convert.ToString(GetData(attrNameTextBox.Text + ".ClampEnabled", "lock")).CompareTo("MxLockedInParent") != 0)
                     {
                         clampEnabledCheckBox.Enabled = true;
                         lockclampEnabled.Enabled = true;
