@@ -132,7 +132,8 @@ namespace ChartDirector
                     double w = (t - z0) / (z1 - z0);
                     g.DrawLine(grid, Project(0, 1, w), Project(1, 1, w));
                     PointF p = Project(0, 0, w);
-                    CenteredText(g, Number(t), small, Brushes.Black, p.X - 18, p.Y, 0);
+                    string label = Number(t);
+                    CenteredText(g, label, small, Brushes.Black, p.X - 4 - g.MeasureString(label, small).Width / 2, p.Y, 0);
                 }
                 g.DrawPolygon(edge, new PointF[] { Project(0, 0, 0), Project(1, 0, 0), Project(1, 1, 0), Project(0, 1, 0) });
                 g.DrawLine(edge, Project(0, 0, 0), Project(0, 0, 1));
@@ -176,8 +177,8 @@ namespace ChartDirector
                 CenteredText(g, x.Title, fx, Brushes.Black, px.X, px.Y + 24, 0);
                 PointF py = Project(1, 0.5, 0);
                 CenteredText(g, y.Title, fy, Brushes.Black, py.X + 30, py.Y + 18, -33);
-                PointF pz = Project(0, 0, 0.5);
-                CenteredText(g, z.Title, fz, Brushes.Black, pz.X - 40, pz.Y, -90);
+                PointF pz = Project(0, 0, 1);
+                CenteredText(g, z.Title, fz, Brushes.Black, pz.X, pz.Y - 14, 0);
             }
         }
     }
