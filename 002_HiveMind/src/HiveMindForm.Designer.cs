@@ -538,12 +538,12 @@ namespace HiveMind
             this.dgConsts.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgConsts.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgConsts.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.dgConsts.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgConsts.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.ConstantName,
             this.ConstantValue});
+            this.dgConsts.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgConsts.Location = new System.Drawing.Point(6, 10);
             this.dgConsts.Margin = new System.Windows.Forms.Padding(2);
             this.dgConsts.Name = "dgConsts";

@@ -861,12 +861,12 @@ namespace HiveMind
                 {
                     for (p = 0; p < hmeng.Number_of_Particles; p++)
                     {
-                        if (gen * num_of_gen + p < (1000 * hmeng.Number_of_Particles) - 1)
+                        if (gen * hmeng.Number_of_Particles + p < (1000 * hmeng.Number_of_Particles) - 1)
                         {
                             // Taking the relevant coordinate and the score to plot
-                            xcord[gen * num_of_gen + p] = Logger.Locations[dimension1, p, gen];
-                            ycord[gen * num_of_gen + p] = Logger.Locations[dimension2, p, gen];
-                            zcord[gen * num_of_gen + p] = Logger.ParticleScores[p, gen];
+                            xcord[gen * hmeng.Number_of_Particles + p] = Logger.Locations[dimension1, p, gen];
+                            ycord[gen * hmeng.Number_of_Particles + p] = Logger.Locations[dimension2, p, gen];
+                            zcord[gen * hmeng.Number_of_Particles + p] = Logger.ParticleScores[p, gen];
                         }
                     }
                 }
