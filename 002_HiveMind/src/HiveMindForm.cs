@@ -447,6 +447,7 @@ namespace HiveMind
                         double realspeedlimit = Math.Min(hmeng.SpeedLimit, 1);
 
                         hmeng.DoSteepestDescent(realspeedlimit, 200);
+                        SolveMonitor.Enabled = true;
 
                     }
                     else MessageBox.Show("Cannot perform finetune to a time-variant function");
@@ -548,7 +549,7 @@ namespace HiveMind
                     activate_grids();
                     Flag_Activate_Grids_Upon_Complete = false;
 
-                    if (QuickSolve_SolutionWasDisplayed == false)                   // Check if a solution was displayed by a quicksolve
+                    if (QuickSolve_SolutionWasDisplayed == false && hmeng.CurrentStatus != "Critical Fitness Function Error.")     // Check if a solution was displayed by a quicksolve, or the run failed
                     {
                         // Displaying Solution
                         DisplaySolution();
@@ -626,12 +627,12 @@ namespace HiveMind
             try
             {
                 StallLabel.Text = progress_event_stall + "/" + hmeng.Stall;
-                CrowdingLabel.Text = progress_event_crowding.ToString("###,###.##");
+                CrowdingLabel.Text = progress_event_crowding.ToString("#,##0.##");
 
                 GenerationProgress.Minimum = 0;
                 GenerationProgress.Maximum = hmeng.Generations;
 
-                lblScoreFunctionValue.Text = progress_event_score.ToString("###,###.##");
+                lblScoreFunctionValue.Text = progress_event_score.ToString("#,##0.##");
 
                 if (!FineTuneBeingPerformed)
                 {
@@ -970,6 +971,7 @@ namespace HiveMind
                     
                     hmeng = HMElog[idx];
                     Logger = HMLlog[idx];
+                    UpdateProgressData(hmeng.currentgen, hmeng.currentstall, hmeng.curcrowding, hmeng.SolutionScore);
 
                     object[] row = new object[3];
 
@@ -2370,6 +2372,8 @@ namespace HiveMind
 
                 /// Linking logger to hmeng
                 hmeng.Log(Logger);
+                hmeng.Finetune_Found_Event += new HiveMindEngine.Finetune_Found(HandleFineTune);
+                UpdateProgressData(hmeng.currentgen, hmeng.currentstall, hmeng.curcrowding, hmeng.SolutionScore);
 
                 Logger.FitnessFunction = hmeng.FitnessFunctionString;
 
