@@ -34,6 +34,7 @@ namespace HiveMind
         [field: NonSerialized] public event SingleCalcFitness SingleCalcFitnessNeeded;
 
         const string FitnessError = "Critical Fitness Function Error.";
+        const string TooDense = "Constraints Too Dense.";
         const double Inertia = 0.7298;
         const int Neighbours = 3;
         const int GroupSize = 5;
@@ -131,7 +132,7 @@ namespace HiveMind
             ConstraintsTooDense = !PlaceFeasible(false);
             if (ConstraintsTooDense)
             {
-                CurrentStatus = "Constraints Too Dense.";
+                CurrentStatus = TooDense;
             }
         }
 
@@ -321,10 +322,10 @@ namespace HiveMind
                 CurrentStatus = "Solving.";
                 Prepare();
                 Distribute();
-                if (!PlaceFeasible(true))
+                ConstraintsTooDense = !PlaceFeasible(true);
+                if (ConstraintsTooDense)
                 {
-                    ConstraintsTooDense = true;
-                    throw new InvalidOperationException("Constraints Too Dense.");
+                    throw new InvalidOperationException(TooDense);
                 }
                 foreach (Particle p in Particles)
                 {
@@ -394,9 +395,9 @@ namespace HiveMind
                 }
                 CurrentStatus = StopMe || stopRequested ? "Stopped." : "Solution Found.";
             }
-            catch (Exception exp)
+            catch (Exception)
             {
-                CurrentStatus = ConstraintsTooDense ? exp.Message : FitnessError;
+                CurrentStatus = ConstraintsTooDense ? TooDense : FitnessError;
             }
             Solution solution = SolutionFound ?? new Solution(bestLocation, best);
             SolutionFound = solution;
