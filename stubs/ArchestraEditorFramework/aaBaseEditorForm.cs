@@ -65,23 +65,24 @@ namespace ArchestraEditorFramework
       }
 
       // Initialize every control, let the editor bind them (each subscription delivers its data),
-      // make a read-only editor read-only, then EditorReady and EditorLoaded.
+      // make the editor read-only for a read-only object, then EditorReady and EditorLoaded.
       private void Start()
       {
          if (m_bStarted)
             return;
          m_bStarted = true;
-         m_bReadOnly = m_Object.ReadOnly;
          foreach (IaaControl control in BoundControls())
             control.Initialize(this);
          if (Initialized != null)
             Initialized(this, EventArgs.Empty);
-         if (m_bReadOnly)
+         if (m_Object.ReadOnly)
          {
+            // The controls ignore enabling requests once ReadOnly is true, so they are disabled first.
             foreach (IaaControl control in BoundControls())
                control.SetReadOnly();
             foreach (aaButton button in AllControls<aaButton>(this))
                button.Enabled = false;
+            m_bReadOnly = true;
          }
          m_bEditorReady = true;
          foreach (IaaControl control in BoundControls())
