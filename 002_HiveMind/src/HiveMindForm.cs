@@ -388,7 +388,7 @@ namespace HiveMind
                         hmeng.StopMe = true;
                     }
 
-                    Application.Exit();
+                    if (e.CloseReason != CloseReason.ApplicationExitCall) Application.Exit();     // not again from within Application.Exit
                 }
                 else
                 {
