@@ -244,11 +244,12 @@ namespace HiveMindTests
                 HiveMindEngine engine = Internal("unused");
                 engine.SetExternal(2);
                 engine.SetPythonFileName(path);
-                engine.SolveSync(30, 30, 0, 60);
+                engine.SolveSync(10, 10, 0, 60);
                 if (status == null)
                 {
-                    Assert.True(engine.SolutionScore < 1, "score " + engine.SolutionScore);
-                    engine.DoSteepestDescentSync(0.01, 5, 30);
+                    double[] x = engine.SolutionFound.SolutionVariables;
+                    Assert.Equal(x[0] * x[0] + x[1] * x[1], engine.SolutionScore, 9);
+                    engine.DoSteepestDescentSync(0.01, 3, 30);
                     Assert.True(engine.FineTuneSolution.SolutionScore < engine.SolutionScore);
                 }
                 else

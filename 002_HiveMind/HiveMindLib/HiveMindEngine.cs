@@ -246,7 +246,8 @@ namespace HiveMind
         /// <param name="pause">Milliseconds between generations</param>
         public void Solve(int generations, int stall, int pause)
         {
-            StartWorker(() => RunSwarm(generations, stall, pause, DateTime.MaxValue, true));
+            Begin(generations, stall);
+            Start(() => RunSwarm(pause, DateTime.MaxValue, true));
         }
 
         /// <summary>
@@ -254,9 +255,8 @@ namespace HiveMind
         /// </summary>
         public void SolveSync(int generations, int stall, int pause, int timeLimitSeconds)
         {
-            StopNow();
-            stopRequested = false;
-            RunSwarm(generations, stall, pause, DateTime.UtcNow.AddSeconds(timeLimitSeconds), false);
+            Begin(generations, stall);
+            RunSwarm(pause, DateTime.UtcNow.AddSeconds(timeLimitSeconds), false);
         }
 
         /// <summary>
@@ -264,13 +264,13 @@ namespace HiveMind
         /// </summary>
         public void DoSteepestDescent(double step, int iterations)
         {
-            StartWorker(() => RunDescent(step, iterations, DateTime.MaxValue, true));
+            Ready();
+            Start(() => RunDescent(step, iterations, DateTime.MaxValue, true));
         }
 
         public void DoSteepestDescentSync(double step, int iterations, int timeLimitSeconds)
         {
-            StopNow();
-            stopRequested = false;
+            Ready();
             RunDescent(step, iterations, DateTime.UtcNow.AddSeconds(timeLimitSeconds), false);
         }
 
@@ -287,10 +287,32 @@ namespace HiveMind
             }
         }
 
-        void StartWorker(ThreadStart work)
+        /// <summary>
+        /// Ends a running worker and clears the stop request for the next run.
+        /// </summary>
+        void Ready()
         {
             StopNow();
             stopRequested = false;
+        }
+
+        /// <summary>
+        /// Stores the run's limits and clears the last result before the run starts (a caller may poll at once).
+        /// </summary>
+        void Begin(int generations, int stall)
+        {
+            Ready();
+            Generations = generations;
+            Stall = stall;
+            SolutionIsFound = false;
+            SolutionFound = null;
+            currentgen = 0;
+            currentstall = 0;
+            CurrentStatus = "Solving.";
+        }
+
+        void Start(ThreadStart work)
+        {
             worker = new Thread(work);
             worker.IsBackground = true;
             worker.Start();
@@ -306,20 +328,13 @@ namespace HiveMind
             return IsMaximize ? a > b : a < b;
         }
 
-        void RunSwarm(int generations, int stall, int pause, DateTime deadline, bool raiseEvent)
+        void RunSwarm(int pause, DateTime deadline, bool raiseEvent)
         {
-            Generations = generations;
-            Stall = stall;
-            SolutionIsFound = false;
-            currentgen = 0;
-            currentstall = 0;
-            SolutionFound = null;
             double best = IsMaximize ? double.NegativeInfinity : double.PositiveInfinity;
             double[] bestLocation = (double[])Particles[0].Location.Clone();
             SolutionScore = best;
             try
             {
-                CurrentStatus = "Solving.";
                 Prepare();
                 Distribute();
                 ConstraintsTooDense = !PlaceFeasible(true);
@@ -384,7 +399,7 @@ namespace HiveMind
                     {
                         Progress_Update_Event?.Invoke(gen, currentstall, curcrowding, best);
                     }
-                    if (gen >= generations || currentstall >= stall || Stopped(deadline))
+                    if (gen >= Generations || currentstall >= Stall || Stopped(deadline))
                     {
                         break;
                     }
