@@ -253,12 +253,12 @@ public class UserDefinedEditorJobTests
       {
          w.Select("inheritedAttributeListView", "Pressure [$Tank]");
          Assert.Equal("Pressure", w.Get<TextBox>("attrNameTextBox").Text);
-         foreach (string field in new[] { "attrNameTextBox", "typeComboBox", "cBoxFieldAttrType", "categoryComboBox", "aaValueTextBox", "deleteAttrButton" })
+         foreach (string field in new[] { "attrNameTextBox", "typeComboBox", "cBoxFieldAttrType", "categoryComboBox", "aaValueTextBox", "deleteAttrButton", "modeComboBox", "levelAlarmedCheckBox" })
             Assert.False(w.Get<Control>(field).Enabled, field);
 
          w.Select("attributeListView", "Level");
          Assert.Equal("Level", w.Get<TextBox>("attrNameTextBox").Text);
-         foreach (string field in new[] { "attrNameTextBox", "typeComboBox", "cBoxFieldAttrType", "categoryComboBox", "deleteAttrButton" })
+         foreach (string field in new[] { "attrNameTextBox", "typeComboBox", "cBoxFieldAttrType", "categoryComboBox", "deleteAttrButton", "modeComboBox", "levelAlarmedCheckBox" })
             Assert.True(w.Get<Control>(field).Enabled, field);
       });
    }

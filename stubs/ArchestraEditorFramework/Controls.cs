@@ -76,11 +76,13 @@ namespace ArchestraEditorFramework
 
    /// <summary>
    /// Combo box bound to an attribute's "value": it shows the item whose text is the stored value
-   /// (ignoring case) and writes the text of the item the user picks.
+   /// (ignoring case), writes the text of the item the user picks and is disabled while the value
+   /// is read-only.
    /// </summary>
    public class aaComboBox : ComboBox, IaaControl
    {
       private const string m_Property = "value";
+      private const string m_PropertyReadOnly = "valuereadonly";
       private aaBaseEditorForm m_ParentForm;
       private string m_Attribute;
       private bool m_bDataChange;
@@ -93,10 +95,13 @@ namespace ArchestraEditorFramework
          set
          {
             if (!string.IsNullOrEmpty(m_Attribute) && m_ParentForm != null)
+            {
                m_ParentForm.UnsubscribeData(this, m_Attribute, m_Property);
+               m_ParentForm.UnsubscribeData(this, m_Attribute, m_PropertyReadOnly);
+            }
             m_Attribute = value;
             if (!string.IsNullOrEmpty(m_Attribute) && m_ParentForm != null)
-               m_ParentForm.SubscribeData(this, m_Attribute, m_Property);
+               m_ParentForm.SubscribeData(this, m_Attribute, m_Property, m_PropertyReadOnly);
          }
       }
 
@@ -104,7 +109,7 @@ namespace ArchestraEditorFramework
       {
          m_ParentForm = ParentForm;
          if (!string.IsNullOrEmpty(m_Attribute))
-            m_ParentForm.SubscribeData(this, m_Attribute, m_Property);
+            m_ParentForm.SubscribeData(this, m_Attribute, m_Property, m_PropertyReadOnly);
       }
 
       void IaaControl.DataChange(object Item, object SubItem, object Val)
@@ -119,6 +124,9 @@ namespace ArchestraEditorFramework
             SelectedIndex = index;
             m_bDataChange = false;
          }
+         else if (string.Equals(Convert.ToString(SubItem), m_PropertyReadOnly, StringComparison.OrdinalIgnoreCase) &&
+                  !m_ParentForm.ReadOnly)
+            Enabled = !Convert.ToBoolean(Val);
          if (DataChanged != null)
             DataChanged(this, new DataChangeEventArgs(Item, SubItem, Val));
       }

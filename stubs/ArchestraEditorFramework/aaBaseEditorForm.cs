@@ -153,7 +153,10 @@ namespace ArchestraEditorFramework
          return m_CAS == null ? null : m_CAS.get_LocalizedText(phraseId, dictionary);
       }
 
-      /// <summary>Each property subscribed delivers its current value at once.</summary>
+      /// <summary>
+      /// Each property subscribed delivers its current value at once; an item the object does not
+      /// have ("__dummy") delivers nothing.
+      /// </summary>
       public void SubscribeData(IaaControl control, string attribute, params string[] properties)
       {
          foreach (string property in properties)
@@ -163,7 +166,9 @@ namespace ArchestraEditorFramework
             s.Item = attribute;
             s.Property = property;
             m_Subscriptions.Add(s);
-            control.DataChange(attribute, property, GetData(attribute, property));
+            object value = GetData(attribute, property);
+            if (value != null)
+               control.DataChange(attribute, property, value);
          }
       }
 

@@ -82,6 +82,8 @@ namespace ArchestraEditorFramework
       private readonly List<string> m_Own = new List<string>();
       // Inherited attribute lists, one per ancestor template, the nearest last.
       private readonly List<KeyValuePair<string, List<string>>> m_Inherited = new List<KeyValuePair<string, List<string>>>();
+      // Sub attributes of inherited attributes: their parent template configures them.
+      private readonly HashSet<string> m_InheritedConfig = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
       private int m_ErrorCode;
 
       /// <summary>
@@ -103,6 +105,8 @@ namespace ArchestraEditorFramework
             if ((string)fields["lock"] != "MxUnLocked")
                fields["lock"] = "MxLockedInParent";
             m_Items[item.Key] = fields;
+            if (item.Key.Contains("."))
+               m_InheritedConfig.Add(item.Key);
          }
       }
 
@@ -157,6 +161,7 @@ namespace ArchestraEditorFramework
          switch (subItem.ToLowerInvariant())
          {
             case "valuereadonly":
+               return ReadOnly || locked == "MxLockedInParent" || m_InheritedConfig.Contains(item);
             case "securityclassificationreadonly":
                return ReadOnly || locked == "MxLockedInParent";
             case "lockreadonly":
@@ -214,7 +219,7 @@ namespace ArchestraEditorFramework
                fields["attributecategory"] = Convert.ToInt32(value);
                break;
             case "value":
-               if (lockedInParent)
+               if (lockedInParent || m_InheritedConfig.Contains(item))
                   return;
                try
                {
@@ -244,13 +249,12 @@ namespace ArchestraEditorFramework
          foreach (string name in AttributeNames)
          {
             string from = m_Own.Contains(name) ? "" : " inherited";
-            foreach (KeyValuePair<string, Dictionary<string, object>> item in m_Items)
+            List<string> items = ItemsOf(name, true);
+            items.Sort(StringComparer.OrdinalIgnoreCase);
+            foreach (string item in items)
             {
-               if (!string.Equals(item.Key, name, StringComparison.OrdinalIgnoreCase) &&
-                   !item.Key.StartsWith(name + ".", StringComparison.OrdinalIgnoreCase))
-                  continue;
-               StringBuilder line = new StringBuilder(item.Key == name ? item.Key + from + ":" : "  " + item.Key.Substring(name.Length) + ":");
-               foreach (KeyValuePair<string, object> field in item.Value)
+               StringBuilder line = new StringBuilder(item == name ? item + from + ":" : "  " + item.Substring(name.Length) + ":");
+               foreach (KeyValuePair<string, object> field in m_Items[item])
                   line.AppendFormat(CultureInfo.InvariantCulture, " {0}={1}", field.Key, field.Value);
                writer.WriteLine(line);
             }
