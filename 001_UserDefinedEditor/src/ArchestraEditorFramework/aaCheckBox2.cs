@@ -267,19 +267,19 @@ namespace ArchestraEditorFramework
                      if (Convert.ToBoolean(Val))
                      {
                         m_bCASEnabled = false;
-                        Enabled = false;
+                        base.Enabled = false;
                      }
                      else
                      {
                         m_bCASEnabled = true;
-                        Enabled = true;
+                        base.Enabled = true;
                      }
                   }
                   else
                   {
                      // A missing read-only value counts as read-only.
                      m_bCASEnabled = false;
-                     Enabled = false;
+                     base.Enabled = false;
                   }
                }
             }
