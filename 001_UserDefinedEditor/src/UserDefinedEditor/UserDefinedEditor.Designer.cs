@@ -1134,7 +1134,7 @@ namespace UserDefinedEditor
 			this.label19.Location = new Point(6, 17);
 			this.label19.Name = "label19";
 			this.label19.Size = new Size(110, 16);
-			this.label19.Text = "Force storage period:";
+			this.label19.Text = "Storage period:";
 			// historyForceStoragePeriodTextBox
 			this.historyForceStoragePeriodTextBox.Location = new Point(118, 14);
 			this.historyForceStoragePeriodTextBox.Name = "historyForceStoragePeriodTextBox";
@@ -1373,151 +1373,151 @@ namespace UserDefinedEditor
 			this.levelAlarmsGroupBox.Dock = DockStyle.Fill;
 			this.levelAlarmsGroupBox.Name = "levelAlarmsGroupBox";
 			// label24
-			this.label24.Location = new Point(110, 17);
+			this.label24.Location = new Point(124, 17);
 			this.label24.Name = "label24";
 			this.label24.Size = new Size(80, 16);
 			this.label24.Text = "Limit";
 			// label25
-			this.label25.Location = new Point(236, 17);
+			this.label25.Location = new Point(240, 17);
 			this.label25.Name = "label25";
 			this.label25.Size = new Size(70, 16);
 			this.label25.Text = "Priority";
 			// label26
-			this.label26.Location = new Point(330, 17);
+			this.label26.Location = new Point(318, 17);
 			this.label26.Name = "label26";
 			this.label26.Size = new Size(150, 16);
 			this.label26.Text = "Alarm message";
 			// hiHiAlarmedCheckBox
 			this.hiHiAlarmedCheckBox.Location = new Point(6, 40);
 			this.hiHiAlarmedCheckBox.Name = "hiHiAlarmedCheckBox";
-			this.hiHiAlarmedCheckBox.Size = new Size(78, 20);
+			this.hiHiAlarmedCheckBox.Size = new Size(92, 20);
 			this.hiHiAlarmedCheckBox.Text = "HiHi";
 			this.hiHiAlarmedCheckBox.DataChanged += new DataChangedEventHandler(this.hiHiAlarmedCheckBox_DataChanged);
 			// lockhiHiAlarmed
-			this.lockhiHiAlarmed.Location = new Point(84, 40);
+			this.lockhiHiAlarmed.Location = new Point(98, 40);
 			this.lockhiHiAlarmed.Name = "lockhiHiAlarmed";
 			// hiHiLimitTextBox
-			this.hiHiLimitTextBox.Location = new Point(110, 40);
+			this.hiHiLimitTextBox.Location = new Point(124, 40);
 			this.hiHiLimitTextBox.Name = "hiHiLimitTextBox";
-			this.hiHiLimitTextBox.Size = new Size(70, 20);
+			this.hiHiLimitTextBox.Size = new Size(62, 20);
 			// lockhiHiLimit
-			this.lockhiHiLimit.Location = new Point(184, 40);
+			this.lockhiHiLimit.Location = new Point(190, 40);
 			this.lockhiHiLimit.Name = "lockhiHiLimit";
 			// securityhiHiLimit
-			this.securityhiHiLimit.Location = new Point(206, 40);
+			this.securityhiHiLimit.Location = new Point(212, 40);
 			this.securityhiHiLimit.Name = "securityhiHiLimit";
 			// hiHiPriorityTextBox
-			this.hiHiPriorityTextBox.Location = new Point(236, 40);
+			this.hiHiPriorityTextBox.Location = new Point(240, 40);
 			this.hiHiPriorityTextBox.Name = "hiHiPriorityTextBox";
-			this.hiHiPriorityTextBox.Size = new Size(50, 20);
+			this.hiHiPriorityTextBox.Size = new Size(46, 20);
 			// lockhiHiPriority
 			this.lockhiHiPriority.Location = new Point(290, 40);
 			this.lockhiHiPriority.Name = "lockhiHiPriority";
 			// hiHiDescAttrNameTextBoxMxReference
-			this.hiHiDescAttrNameTextBoxMxReference.Location = new Point(330, 40);
+			this.hiHiDescAttrNameTextBoxMxReference.Location = new Point(318, 40);
 			this.hiHiDescAttrNameTextBoxMxReference.Name = "hiHiDescAttrNameTextBoxMxReference";
-			this.hiHiDescAttrNameTextBoxMxReference.Size = new Size(180, 20);
+			this.hiHiDescAttrNameTextBoxMxReference.Size = new Size(190, 20);
 			// lockhiHiDescAttrName
-			this.lockhiHiDescAttrName.Location = new Point(514, 40);
+			this.lockhiHiDescAttrName.Location = new Point(512, 40);
 			this.lockhiHiDescAttrName.Name = "lockhiHiDescAttrName";
 			// hiAlarmedCheckBox
 			this.hiAlarmedCheckBox.Location = new Point(6, 66);
 			this.hiAlarmedCheckBox.Name = "hiAlarmedCheckBox";
-			this.hiAlarmedCheckBox.Size = new Size(78, 20);
+			this.hiAlarmedCheckBox.Size = new Size(92, 20);
 			this.hiAlarmedCheckBox.Text = "Hi";
 			this.hiAlarmedCheckBox.DataChanged += new DataChangedEventHandler(this.hiAlarmedCheckBox_DataChanged);
 			// lockhiAlarmed
-			this.lockhiAlarmed.Location = new Point(84, 66);
+			this.lockhiAlarmed.Location = new Point(98, 66);
 			this.lockhiAlarmed.Name = "lockhiAlarmed";
 			// hiLimitTextBox
-			this.hiLimitTextBox.Location = new Point(110, 66);
+			this.hiLimitTextBox.Location = new Point(124, 66);
 			this.hiLimitTextBox.Name = "hiLimitTextBox";
-			this.hiLimitTextBox.Size = new Size(70, 20);
+			this.hiLimitTextBox.Size = new Size(62, 20);
 			// lockhiLimit
-			this.lockhiLimit.Location = new Point(184, 66);
+			this.lockhiLimit.Location = new Point(190, 66);
 			this.lockhiLimit.Name = "lockhiLimit";
 			// securityhiLimit
-			this.securityhiLimit.Location = new Point(206, 66);
+			this.securityhiLimit.Location = new Point(212, 66);
 			this.securityhiLimit.Name = "securityhiLimit";
 			// hiPriorityTextBox
-			this.hiPriorityTextBox.Location = new Point(236, 66);
+			this.hiPriorityTextBox.Location = new Point(240, 66);
 			this.hiPriorityTextBox.Name = "hiPriorityTextBox";
-			this.hiPriorityTextBox.Size = new Size(50, 20);
+			this.hiPriorityTextBox.Size = new Size(46, 20);
 			// lockhiPriority
 			this.lockhiPriority.Location = new Point(290, 66);
 			this.lockhiPriority.Name = "lockhiPriority";
 			// hiDescAttrNameTextBoxMxReference
-			this.hiDescAttrNameTextBoxMxReference.Location = new Point(330, 66);
+			this.hiDescAttrNameTextBoxMxReference.Location = new Point(318, 66);
 			this.hiDescAttrNameTextBoxMxReference.Name = "hiDescAttrNameTextBoxMxReference";
-			this.hiDescAttrNameTextBoxMxReference.Size = new Size(180, 20);
+			this.hiDescAttrNameTextBoxMxReference.Size = new Size(190, 20);
 			// lockhiDescAttrName
-			this.lockhiDescAttrName.Location = new Point(514, 66);
+			this.lockhiDescAttrName.Location = new Point(512, 66);
 			this.lockhiDescAttrName.Name = "lockhiDescAttrName";
 			// loAlarmedCheckBox
 			this.loAlarmedCheckBox.Location = new Point(6, 92);
 			this.loAlarmedCheckBox.Name = "loAlarmedCheckBox";
-			this.loAlarmedCheckBox.Size = new Size(78, 20);
+			this.loAlarmedCheckBox.Size = new Size(92, 20);
 			this.loAlarmedCheckBox.Text = "Lo";
 			this.loAlarmedCheckBox.DataChanged += new DataChangedEventHandler(this.loAlarmedCheckBox_DataChanged);
 			// lockLoAlarmed
-			this.lockLoAlarmed.Location = new Point(84, 92);
+			this.lockLoAlarmed.Location = new Point(98, 92);
 			this.lockLoAlarmed.Name = "lockLoAlarmed";
 			// loLimitTextBox
-			this.loLimitTextBox.Location = new Point(110, 92);
+			this.loLimitTextBox.Location = new Point(124, 92);
 			this.loLimitTextBox.Name = "loLimitTextBox";
-			this.loLimitTextBox.Size = new Size(70, 20);
+			this.loLimitTextBox.Size = new Size(62, 20);
 			// lockloLimit
-			this.lockloLimit.Location = new Point(184, 92);
+			this.lockloLimit.Location = new Point(190, 92);
 			this.lockloLimit.Name = "lockloLimit";
 			// securityloLimit
-			this.securityloLimit.Location = new Point(206, 92);
+			this.securityloLimit.Location = new Point(212, 92);
 			this.securityloLimit.Name = "securityloLimit";
 			// loPriorityTextBox
-			this.loPriorityTextBox.Location = new Point(236, 92);
+			this.loPriorityTextBox.Location = new Point(240, 92);
 			this.loPriorityTextBox.Name = "loPriorityTextBox";
-			this.loPriorityTextBox.Size = new Size(50, 20);
+			this.loPriorityTextBox.Size = new Size(46, 20);
 			// lockloPriority
 			this.lockloPriority.Location = new Point(290, 92);
 			this.lockloPriority.Name = "lockloPriority";
 			// loDescAttrNameTextBoxMxReference
-			this.loDescAttrNameTextBoxMxReference.Location = new Point(330, 92);
+			this.loDescAttrNameTextBoxMxReference.Location = new Point(318, 92);
 			this.loDescAttrNameTextBoxMxReference.Name = "loDescAttrNameTextBoxMxReference";
-			this.loDescAttrNameTextBoxMxReference.Size = new Size(180, 20);
+			this.loDescAttrNameTextBoxMxReference.Size = new Size(190, 20);
 			// lockloDescAttrName
-			this.lockloDescAttrName.Location = new Point(514, 92);
+			this.lockloDescAttrName.Location = new Point(512, 92);
 			this.lockloDescAttrName.Name = "lockloDescAttrName";
 			// loLoAlarmedCheckBox
 			this.loLoAlarmedCheckBox.Location = new Point(6, 118);
 			this.loLoAlarmedCheckBox.Name = "loLoAlarmedCheckBox";
-			this.loLoAlarmedCheckBox.Size = new Size(78, 20);
+			this.loLoAlarmedCheckBox.Size = new Size(92, 20);
 			this.loLoAlarmedCheckBox.Text = "LoLo";
 			this.loLoAlarmedCheckBox.DataChanged += new DataChangedEventHandler(this.loLoAlarmedCheckBox_DataChanged);
 			// lockLoLoAlarmed
-			this.lockLoLoAlarmed.Location = new Point(84, 118);
+			this.lockLoLoAlarmed.Location = new Point(98, 118);
 			this.lockLoLoAlarmed.Name = "lockLoLoAlarmed";
 			// loLoLimitTextBox
-			this.loLoLimitTextBox.Location = new Point(110, 118);
+			this.loLoLimitTextBox.Location = new Point(124, 118);
 			this.loLoLimitTextBox.Name = "loLoLimitTextBox";
-			this.loLoLimitTextBox.Size = new Size(70, 20);
+			this.loLoLimitTextBox.Size = new Size(62, 20);
 			// lockloLoLimit
-			this.lockloLoLimit.Location = new Point(184, 118);
+			this.lockloLoLimit.Location = new Point(190, 118);
 			this.lockloLoLimit.Name = "lockloLoLimit";
 			// securityloLoLimit
-			this.securityloLoLimit.Location = new Point(206, 118);
+			this.securityloLoLimit.Location = new Point(212, 118);
 			this.securityloLoLimit.Name = "securityloLoLimit";
 			// loLoPriorityTextBox
-			this.loLoPriorityTextBox.Location = new Point(236, 118);
+			this.loLoPriorityTextBox.Location = new Point(240, 118);
 			this.loLoPriorityTextBox.Name = "loLoPriorityTextBox";
-			this.loLoPriorityTextBox.Size = new Size(50, 20);
+			this.loLoPriorityTextBox.Size = new Size(46, 20);
 			// lockloLoPriority
 			this.lockloLoPriority.Location = new Point(290, 118);
 			this.lockloLoPriority.Name = "lockloLoPriority";
 			// loLoDescAttrNameTextBoxMxReference
-			this.loLoDescAttrNameTextBoxMxReference.Location = new Point(330, 118);
+			this.loLoDescAttrNameTextBoxMxReference.Location = new Point(318, 118);
 			this.loLoDescAttrNameTextBoxMxReference.Name = "loLoDescAttrNameTextBoxMxReference";
-			this.loLoDescAttrNameTextBoxMxReference.Size = new Size(180, 20);
+			this.loLoDescAttrNameTextBoxMxReference.Size = new Size(190, 20);
 			// lockloLoDescAttrName
-			this.lockloLoDescAttrName.Location = new Point(514, 118);
+			this.lockloLoDescAttrName.Location = new Point(512, 118);
 			this.lockloLoDescAttrName.Name = "lockloLoDescAttrName";
 			// label27
 			this.label27.Location = new Point(6, 147);
@@ -1621,85 +1621,85 @@ namespace UserDefinedEditor
 			this.ROCAlarmsGroupBox.Dock = DockStyle.Fill;
 			this.ROCAlarmsGroupBox.Name = "ROCAlarmsGroupBox";
 			// label29
-			this.label29.Location = new Point(110, 17);
+			this.label29.Location = new Point(124, 17);
 			this.label29.Name = "label29";
 			this.label29.Size = new Size(80, 16);
 			this.label29.Text = "Limit";
 			// label30
-			this.label30.Location = new Point(236, 17);
+			this.label30.Location = new Point(240, 17);
 			this.label30.Name = "label30";
 			this.label30.Size = new Size(70, 16);
 			this.label30.Text = "Priority";
 			// label32
-			this.label32.Location = new Point(330, 17);
+			this.label32.Location = new Point(318, 17);
 			this.label32.Name = "label32";
 			this.label32.Size = new Size(150, 16);
 			this.label32.Text = "Alarm message";
 			// rocIncreasingHiAlarmedCheckBox
 			this.rocIncreasingHiAlarmedCheckBox.Location = new Point(6, 40);
 			this.rocIncreasingHiAlarmedCheckBox.Name = "rocIncreasingHiAlarmedCheckBox";
-			this.rocIncreasingHiAlarmedCheckBox.Size = new Size(78, 20);
+			this.rocIncreasingHiAlarmedCheckBox.Size = new Size(92, 20);
 			this.rocIncreasingHiAlarmedCheckBox.Text = "Increasing";
 			this.rocIncreasingHiAlarmedCheckBox.DataChanged += new DataChangedEventHandler(this.rocIncreasingHiAlarmedCheckBox_DataChanged);
 			// lockrocIncreasingHiAlarmed
-			this.lockrocIncreasingHiAlarmed.Location = new Point(84, 40);
+			this.lockrocIncreasingHiAlarmed.Location = new Point(98, 40);
 			this.lockrocIncreasingHiAlarmed.Name = "lockrocIncreasingHiAlarmed";
 			// rocIncreasingHiLimitTextBox
-			this.rocIncreasingHiLimitTextBox.Location = new Point(110, 40);
+			this.rocIncreasingHiLimitTextBox.Location = new Point(124, 40);
 			this.rocIncreasingHiLimitTextBox.Name = "rocIncreasingHiLimitTextBox";
-			this.rocIncreasingHiLimitTextBox.Size = new Size(70, 20);
+			this.rocIncreasingHiLimitTextBox.Size = new Size(62, 20);
 			// lockrocIncreasingHiLimit
-			this.lockrocIncreasingHiLimit.Location = new Point(184, 40);
+			this.lockrocIncreasingHiLimit.Location = new Point(190, 40);
 			this.lockrocIncreasingHiLimit.Name = "lockrocIncreasingHiLimit";
 			// securityrocIncreasingHiLimit
-			this.securityrocIncreasingHiLimit.Location = new Point(206, 40);
+			this.securityrocIncreasingHiLimit.Location = new Point(212, 40);
 			this.securityrocIncreasingHiLimit.Name = "securityrocIncreasingHiLimit";
 			// rocIncreasingHiPriorityTextBox
-			this.rocIncreasingHiPriorityTextBox.Location = new Point(236, 40);
+			this.rocIncreasingHiPriorityTextBox.Location = new Point(240, 40);
 			this.rocIncreasingHiPriorityTextBox.Name = "rocIncreasingHiPriorityTextBox";
-			this.rocIncreasingHiPriorityTextBox.Size = new Size(50, 20);
+			this.rocIncreasingHiPriorityTextBox.Size = new Size(46, 20);
 			// lockrocIncreasingHiPriority
 			this.lockrocIncreasingHiPriority.Location = new Point(290, 40);
 			this.lockrocIncreasingHiPriority.Name = "lockrocIncreasingHiPriority";
 			// rocIncreasingHiDescAttrNameTextBoxMxReference
-			this.rocIncreasingHiDescAttrNameTextBoxMxReference.Location = new Point(330, 40);
+			this.rocIncreasingHiDescAttrNameTextBoxMxReference.Location = new Point(318, 40);
 			this.rocIncreasingHiDescAttrNameTextBoxMxReference.Name = "rocIncreasingHiDescAttrNameTextBoxMxReference";
-			this.rocIncreasingHiDescAttrNameTextBoxMxReference.Size = new Size(180, 20);
+			this.rocIncreasingHiDescAttrNameTextBoxMxReference.Size = new Size(190, 20);
 			// lockrocIncreasingHiDescAttrName
-			this.lockrocIncreasingHiDescAttrName.Location = new Point(514, 40);
+			this.lockrocIncreasingHiDescAttrName.Location = new Point(512, 40);
 			this.lockrocIncreasingHiDescAttrName.Name = "lockrocIncreasingHiDescAttrName";
 			// rocDecreasingHiAlarmedCheckBox
 			this.rocDecreasingHiAlarmedCheckBox.Location = new Point(6, 66);
 			this.rocDecreasingHiAlarmedCheckBox.Name = "rocDecreasingHiAlarmedCheckBox";
-			this.rocDecreasingHiAlarmedCheckBox.Size = new Size(78, 20);
+			this.rocDecreasingHiAlarmedCheckBox.Size = new Size(92, 20);
 			this.rocDecreasingHiAlarmedCheckBox.Text = "Decreasing";
 			this.rocDecreasingHiAlarmedCheckBox.DataChanged += new DataChangedEventHandler(this.rocDecreasingHiAlarmedCheckBox_DataChanged);
 			// lockrocDecreasingHiAlarmed
-			this.lockrocDecreasingHiAlarmed.Location = new Point(84, 66);
+			this.lockrocDecreasingHiAlarmed.Location = new Point(98, 66);
 			this.lockrocDecreasingHiAlarmed.Name = "lockrocDecreasingHiAlarmed";
 			// rocDecreasingHiLimitTextBox
-			this.rocDecreasingHiLimitTextBox.Location = new Point(110, 66);
+			this.rocDecreasingHiLimitTextBox.Location = new Point(124, 66);
 			this.rocDecreasingHiLimitTextBox.Name = "rocDecreasingHiLimitTextBox";
-			this.rocDecreasingHiLimitTextBox.Size = new Size(70, 20);
+			this.rocDecreasingHiLimitTextBox.Size = new Size(62, 20);
 			// lockrocDecreasingHiLimit
-			this.lockrocDecreasingHiLimit.Location = new Point(184, 66);
+			this.lockrocDecreasingHiLimit.Location = new Point(190, 66);
 			this.lockrocDecreasingHiLimit.Name = "lockrocDecreasingHiLimit";
 			// securityrocDecreasingHiLimit
-			this.securityrocDecreasingHiLimit.Location = new Point(206, 66);
+			this.securityrocDecreasingHiLimit.Location = new Point(212, 66);
 			this.securityrocDecreasingHiLimit.Name = "securityrocDecreasingHiLimit";
 			// rocDecreasingHiPriorityTextBox
-			this.rocDecreasingHiPriorityTextBox.Location = new Point(236, 66);
+			this.rocDecreasingHiPriorityTextBox.Location = new Point(240, 66);
 			this.rocDecreasingHiPriorityTextBox.Name = "rocDecreasingHiPriorityTextBox";
-			this.rocDecreasingHiPriorityTextBox.Size = new Size(50, 20);
+			this.rocDecreasingHiPriorityTextBox.Size = new Size(46, 20);
 			// lockrocDecreasingHiPriority
 			this.lockrocDecreasingHiPriority.Location = new Point(290, 66);
 			this.lockrocDecreasingHiPriority.Name = "lockrocDecreasingHiPriority";
 			// rocDecreasingHiDescAttrNameTextBoxMxReference
-			this.rocDecreasingHiDescAttrNameTextBoxMxReference.Location = new Point(330, 66);
+			this.rocDecreasingHiDescAttrNameTextBoxMxReference.Location = new Point(318, 66);
 			this.rocDecreasingHiDescAttrNameTextBoxMxReference.Name = "rocDecreasingHiDescAttrNameTextBoxMxReference";
-			this.rocDecreasingHiDescAttrNameTextBoxMxReference.Size = new Size(180, 20);
+			this.rocDecreasingHiDescAttrNameTextBoxMxReference.Size = new Size(190, 20);
 			// lockrocDecreasingHiDescAttrName
-			this.lockrocDecreasingHiDescAttrName.Location = new Point(514, 66);
+			this.lockrocDecreasingHiDescAttrName.Location = new Point(512, 66);
 			this.lockrocDecreasingHiDescAttrName.Name = "lockrocDecreasingHiDescAttrName";
 			// lblChangesPer
 			this.lblChangesPer.Location = new Point(6, 95);
@@ -1811,85 +1811,85 @@ namespace UserDefinedEditor
 			this.deviationAlarmsGroupBox.Dock = DockStyle.Fill;
 			this.deviationAlarmsGroupBox.Name = "deviationAlarmsGroupBox";
 			// label34
-			this.label34.Location = new Point(110, 17);
+			this.label34.Location = new Point(124, 17);
 			this.label34.Name = "label34";
 			this.label34.Size = new Size(80, 16);
 			this.label34.Text = "Tolerance";
 			// label35
-			this.label35.Location = new Point(236, 17);
+			this.label35.Location = new Point(240, 17);
 			this.label35.Name = "label35";
 			this.label35.Size = new Size(70, 16);
 			this.label35.Text = "Priority";
 			// label36
-			this.label36.Location = new Point(330, 17);
+			this.label36.Location = new Point(318, 17);
 			this.label36.Name = "label36";
 			this.label36.Size = new Size(150, 16);
 			this.label36.Text = "Alarm message";
 			// devMinorAlarmedCheckBox
 			this.devMinorAlarmedCheckBox.Location = new Point(6, 40);
 			this.devMinorAlarmedCheckBox.Name = "devMinorAlarmedCheckBox";
-			this.devMinorAlarmedCheckBox.Size = new Size(78, 20);
+			this.devMinorAlarmedCheckBox.Size = new Size(92, 20);
 			this.devMinorAlarmedCheckBox.Text = "Minor";
 			this.devMinorAlarmedCheckBox.DataChanged += new DataChangedEventHandler(this.devMinorAlarmedCheckBox_DataChanged);
 			// lockdevMinorAlarmed
-			this.lockdevMinorAlarmed.Location = new Point(84, 40);
+			this.lockdevMinorAlarmed.Location = new Point(98, 40);
 			this.lockdevMinorAlarmed.Name = "lockdevMinorAlarmed";
 			// devMinorLimitTextBox
-			this.devMinorLimitTextBox.Location = new Point(110, 40);
+			this.devMinorLimitTextBox.Location = new Point(124, 40);
 			this.devMinorLimitTextBox.Name = "devMinorLimitTextBox";
-			this.devMinorLimitTextBox.Size = new Size(70, 20);
+			this.devMinorLimitTextBox.Size = new Size(62, 20);
 			// lockdevMinorLimit
-			this.lockdevMinorLimit.Location = new Point(184, 40);
+			this.lockdevMinorLimit.Location = new Point(190, 40);
 			this.lockdevMinorLimit.Name = "lockdevMinorLimit";
 			// securitydevMinorLimit
-			this.securitydevMinorLimit.Location = new Point(206, 40);
+			this.securitydevMinorLimit.Location = new Point(212, 40);
 			this.securitydevMinorLimit.Name = "securitydevMinorLimit";
 			// devMinorPriorityTextBox
-			this.devMinorPriorityTextBox.Location = new Point(236, 40);
+			this.devMinorPriorityTextBox.Location = new Point(240, 40);
 			this.devMinorPriorityTextBox.Name = "devMinorPriorityTextBox";
-			this.devMinorPriorityTextBox.Size = new Size(50, 20);
+			this.devMinorPriorityTextBox.Size = new Size(46, 20);
 			// lockdevMinorPriority
 			this.lockdevMinorPriority.Location = new Point(290, 40);
 			this.lockdevMinorPriority.Name = "lockdevMinorPriority";
 			// devMinorDescAttrNameTextBoxMxReference
-			this.devMinorDescAttrNameTextBoxMxReference.Location = new Point(330, 40);
+			this.devMinorDescAttrNameTextBoxMxReference.Location = new Point(318, 40);
 			this.devMinorDescAttrNameTextBoxMxReference.Name = "devMinorDescAttrNameTextBoxMxReference";
-			this.devMinorDescAttrNameTextBoxMxReference.Size = new Size(180, 20);
+			this.devMinorDescAttrNameTextBoxMxReference.Size = new Size(190, 20);
 			// lockdevMinorDescAttrName
-			this.lockdevMinorDescAttrName.Location = new Point(514, 40);
+			this.lockdevMinorDescAttrName.Location = new Point(512, 40);
 			this.lockdevMinorDescAttrName.Name = "lockdevMinorDescAttrName";
 			// devMajorAlarmedCheckBox
 			this.devMajorAlarmedCheckBox.Location = new Point(6, 66);
 			this.devMajorAlarmedCheckBox.Name = "devMajorAlarmedCheckBox";
-			this.devMajorAlarmedCheckBox.Size = new Size(78, 20);
+			this.devMajorAlarmedCheckBox.Size = new Size(92, 20);
 			this.devMajorAlarmedCheckBox.Text = "Major";
 			this.devMajorAlarmedCheckBox.DataChanged += new DataChangedEventHandler(this.devMajorAlarmedCheckBox_DataChanged);
 			// lockdevMajorAlarmed
-			this.lockdevMajorAlarmed.Location = new Point(84, 66);
+			this.lockdevMajorAlarmed.Location = new Point(98, 66);
 			this.lockdevMajorAlarmed.Name = "lockdevMajorAlarmed";
 			// devMajorLimitTextBox
-			this.devMajorLimitTextBox.Location = new Point(110, 66);
+			this.devMajorLimitTextBox.Location = new Point(124, 66);
 			this.devMajorLimitTextBox.Name = "devMajorLimitTextBox";
-			this.devMajorLimitTextBox.Size = new Size(70, 20);
+			this.devMajorLimitTextBox.Size = new Size(62, 20);
 			// lockdevMajorLimit
-			this.lockdevMajorLimit.Location = new Point(184, 66);
+			this.lockdevMajorLimit.Location = new Point(190, 66);
 			this.lockdevMajorLimit.Name = "lockdevMajorLimit";
 			// securitydevMajorLimit
-			this.securitydevMajorLimit.Location = new Point(206, 66);
+			this.securitydevMajorLimit.Location = new Point(212, 66);
 			this.securitydevMajorLimit.Name = "securitydevMajorLimit";
 			// devMajorPriorityTextBox
-			this.devMajorPriorityTextBox.Location = new Point(236, 66);
+			this.devMajorPriorityTextBox.Location = new Point(240, 66);
 			this.devMajorPriorityTextBox.Name = "devMajorPriorityTextBox";
-			this.devMajorPriorityTextBox.Size = new Size(50, 20);
+			this.devMajorPriorityTextBox.Size = new Size(46, 20);
 			// lockdevMajorPriority
 			this.lockdevMajorPriority.Location = new Point(290, 66);
 			this.lockdevMajorPriority.Name = "lockdevMajorPriority";
 			// devMajorDescAttrNameTextBoxMxReference
-			this.devMajorDescAttrNameTextBoxMxReference.Location = new Point(330, 66);
+			this.devMajorDescAttrNameTextBoxMxReference.Location = new Point(318, 66);
 			this.devMajorDescAttrNameTextBoxMxReference.Name = "devMajorDescAttrNameTextBoxMxReference";
-			this.devMajorDescAttrNameTextBoxMxReference.Size = new Size(180, 20);
+			this.devMajorDescAttrNameTextBoxMxReference.Size = new Size(190, 20);
 			// lockdevMajorDescAttrName
-			this.lockdevMajorDescAttrName.Location = new Point(514, 66);
+			this.lockdevMajorDescAttrName.Location = new Point(512, 66);
 			this.lockdevMajorDescAttrName.Name = "lockdevMajorDescAttrName";
 			// label37
 			this.label37.Location = new Point(6, 95);
@@ -2235,7 +2235,7 @@ namespace UserDefinedEditor
 			this.lblBoolHistForceStoragePeriod.Location = new Point(6, 17);
 			this.lblBoolHistForceStoragePeriod.Name = "lblBoolHistForceStoragePeriod";
 			this.lblBoolHistForceStoragePeriod.Size = new Size(110, 16);
-			this.lblBoolHistForceStoragePeriod.Text = "Force storage period:";
+			this.lblBoolHistForceStoragePeriod.Text = "Storage period:";
 			// historyBoolForceStoragePeriodTextBox
 			this.historyBoolForceStoragePeriodTextBox.Location = new Point(118, 14);
 			this.historyBoolForceStoragePeriodTextBox.Name = "historyBoolForceStoragePeriodTextBox";
