@@ -11,20 +11,28 @@ using Xunit;
 /// </summary>
 public class UserDefinedEditorJobsTests
 {
+   // A control the user can reach: shown and enabled.
+   static T Usable<T>(EditorWindow w, string name) where T : Control
+   {
+      T c = w.Get<T>(name);
+      Assert.True(c.Visible && c.Enabled, name + " usable");
+      return c;
+   }
+
    static void Pick(EditorWindow w, string combo, int index)
    {
-      w.Get<ComboBox>(combo).SelectedIndex = index;
+      Usable<ComboBox>(w, combo).SelectedIndex = index;
       UserDefinedEditorHost.Pump();
    }
 
    static void Click(EditorWindow w, string control)
    {
-      UserDefinedEditorHost.Raise(w.Get<Control>(control), "OnClick", EventArgs.Empty);
+      UserDefinedEditorHost.Raise(Usable<Control>(w, control), "OnClick", EventArgs.Empty);
    }
 
    static void Type(EditorWindow w, string box, string text)
    {
-      TextBox t = w.Get<TextBox>(box);
+      TextBox t = Usable<TextBox>(w, box);
       t.Focus();
       t.Text = text;
       UserDefinedEditorHost.Key(t, Keys.Return);
@@ -33,7 +41,7 @@ public class UserDefinedEditorJobsTests
    // The security menu of an icon (or group icon): the item chosen, counted from Free Access = 0.
    static void Menu(EditorWindow w, string icon, int item)
    {
-      Control c = w.Get<Control>(icon);
+      Control c = Usable<Control>(w, icon);
       ContextMenu menu = (ContextMenu)c.GetType().GetField("scMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(c);
       menu.MenuItems[item].PerformClick();
       UserDefinedEditorHost.Pump();
