@@ -517,16 +517,16 @@ public class HiveMindFormTests
 
          w.Get<RadioButton>("SurfaceView").Checked = true;
          w.Pump(1200);
-         // every logged particle position goes to the surface, at stride = number of particles
+         // every logged particle position after the start goes to the surface, at stride = number of particles, and nothing else
          HiveMindLogger log = w.Form.Logger;
-         int n = w.Form.hmeng.Number_of_Particles;
-         double[] x = new double[1000 * n], y = new double[1000 * n], z = new double[1000 * n];
+         int n = w.Form.hmeng.Number_of_Particles, m = (log.CurrentLog - 1) * n;
+         double[] x = new double[m], y = new double[m], z = new double[m];
          for (int gen = 1; gen < log.CurrentLog; gen++)
             for (int p = 0; p < n; p++)
             {
-               x[gen * n + p] = log.Locations[0, p, gen];
-               y[gen * n + p] = log.Locations[1, p, gen];
-               z[gen * n + p] = log.ParticleScores[p, gen];
+               x[(gen - 1) * n + p] = log.Locations[0, p, gen];
+               y[(gen - 1) * n + p] = log.Locations[1, p, gen];
+               z[(gen - 1) * n + p] = log.ParticleScores[p, gen];
             }
          GroupBox box = w.Get<GroupBox>("GraphBox");
          SurfaceChart expected = new SurfaceChart(box.Width - 30, box.Height - 30);

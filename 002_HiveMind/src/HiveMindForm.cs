@@ -851,9 +851,9 @@ namespace HiveMind
                 int num_of_gen = Logger.CurrentLog;
 
                 // Taking the logs into memory, by processing them
-                double[] xcord = new double[1000 * hmeng.Number_of_Particles];
-                double[] ycord = new double[1000 * hmeng.Number_of_Particles];
-                double[] zcord = new double[1000 * hmeng.Number_of_Particles];
+                double[] xcord = new double[Math.Max(num_of_gen - 1, 0) * hmeng.Number_of_Particles];
+                double[] ycord = new double[Math.Max(num_of_gen - 1, 0) * hmeng.Number_of_Particles];
+                double[] zcord = new double[Math.Max(num_of_gen - 1, 0) * hmeng.Number_of_Particles];
 
                 int gen, p;
 
@@ -862,12 +862,12 @@ namespace HiveMind
                 {
                     for (p = 0; p < hmeng.Number_of_Particles; p++)
                     {
-                        if (gen * hmeng.Number_of_Particles + p < (1000 * hmeng.Number_of_Particles) - 1)
+                        if ((gen - 1) * hmeng.Number_of_Particles + p < xcord.Length)
                         {
                             // Taking the relevant coordinate and the score to plot
-                            xcord[gen * hmeng.Number_of_Particles + p] = Logger.Locations[dimension1, p, gen];
-                            ycord[gen * hmeng.Number_of_Particles + p] = Logger.Locations[dimension2, p, gen];
-                            zcord[gen * hmeng.Number_of_Particles + p] = Logger.ParticleScores[p, gen];
+                            xcord[(gen - 1) * hmeng.Number_of_Particles + p] = Logger.Locations[dimension1, p, gen];
+                            ycord[(gen - 1) * hmeng.Number_of_Particles + p] = Logger.Locations[dimension2, p, gen];
+                            zcord[(gen - 1) * hmeng.Number_of_Particles + p] = Logger.ParticleScores[p, gen];
                         }
                     }
                 }
