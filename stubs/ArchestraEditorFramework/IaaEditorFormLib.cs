@@ -10,10 +10,6 @@ namespace IaaEditorFormLib
    {
       MxBoolean = 1,
       MX_DATA_BOOLEAN = 1,
-      MxInteger = 2,
-      MxFloat = 3,
-      MxDouble = 4,
-      MxString = 5,
       MxReferenceType = 8
    }
 
