@@ -360,7 +360,7 @@ namespace HiveMind
                         Move(limit);
                         limit *= 1 + SpeedLimitIncreaseFactor;
                     }
-                    Score(Particles.Select(p => p.Location).ToArray(), true, Particles);
+                    Score(Particles.Select(p => p.Location).ToArray(), Particles);
                     bool improved = false;
                     foreach (Particle p in Particles)
                     {
@@ -520,7 +520,7 @@ namespace HiveMind
             try
             {
                 Prepare();
-                fx = Score(new[] { x }, false, null)[0];
+                fx = Score(new[] { x }, null)[0];
                 double[] gradient = null;
                 for (int it = 0; it < iterations && !Stopped(deadline); it++)
                 {
@@ -540,7 +540,7 @@ namespace HiveMind
                     {
                         break;
                     }
-                    double ft = Score(new[] { trial }, false, null)[0];
+                    double ft = Score(new[] { trial }, null)[0];
                     if (Better(ft, fx) && Feasible(trial))
                     {
                         x = trial;
@@ -584,7 +584,7 @@ namespace HiveMind
                 points[2 * d][d] = Math.Min(LimitsMax[d], x[d] + h);
                 points[2 * d + 1][d] = Math.Max(LimitsMin[d], x[d] - h);
             }
-            double[] scores = Score(points, false, null);
+            double[] scores = Score(points, null);
             return Enumerable.Range(0, Number_of_Dimensions)
                 .Select(d => (scores[2 * d] - scores[2 * d + 1]) / (points[2 * d][d] - points[2 * d + 1][d])).ToArray();
         }
@@ -669,12 +669,12 @@ namespace HiveMind
         }
 
         /// <summary>
-        /// Scores points in one batch; with particles given, their Score and Feasible are set too.
+        /// Scores points in one batch; with particles given (the swarm), their Score and Feasible are set too.
         /// </summary>
-        double[] Score(double[][] points, bool swarm, Particle[] particles)
+        double[] Score(double[][] points, Particle[] particles)
         {
             double[] scores;
-            if (Internal == 1 && swarm)
+            if (Internal == 1 && particles != null)
             {
                 scores = AskScores(points);
             }
@@ -903,11 +903,8 @@ namespace HiveMind
                     }
                     break;
             }
+            // Closest is found anew before each move (see Move)
             neighbours = links.Select(l => l.ToArray()).ToArray();
-            if (Connection == HiveMindDefenitions.ConnectionType.Closest)
-            {
-                ConnectClosest();
-            }
         }
 
         /// <summary>
