@@ -117,11 +117,7 @@ namespace ArchestraEditorFramework
          if (SubItem == null || string.Equals(Convert.ToString(SubItem), m_Property, StringComparison.OrdinalIgnoreCase))
          {
             m_bDataChange = true;
-            int index = -1;
-            for (int i = 0; i < Items.Count && index < 0; i++)
-               if (string.Equals(GetItemText(Items[i]), Convert.ToString(Val), StringComparison.OrdinalIgnoreCase))
-                  index = i;
-            SelectedIndex = index;
+            SelectedIndex = FindStringExact(Convert.ToString(Val));
             m_bDataChange = false;
          }
          else if (string.Equals(Convert.ToString(SubItem), m_PropertyReadOnly, StringComparison.OrdinalIgnoreCase) &&
