@@ -588,7 +588,10 @@ public class HiveMindFormTests
          w.Answer(HiveMindWindow.FileAnswer(file, "Save"));
          w.Press("SaveSolutionToFile");
          Assert.True(File.Exists(file));
-         w.Press("btnNewSolution");
+         // loaded into a newly made window, which knows none of the names
+         w.Form.Dispose();
+         w.Form = new HiveMindForm();
+         w.Form.Show();
          w.Answer(HiveMindWindow.FileAnswer(file, "Open"));
          w.Press("btnLoadSolutionFromFile");
          DataGridView g = w.Get<DataGridView>("dgDimensions");
@@ -597,6 +600,7 @@ public class HiveMindFormTests
          Assert.Equal("[D2] >= 1", w.Get<DataGridView>("dgConstraints")[0, 0].Value);
          Assert.Equal("Pow([D1]-[a],2)+Pow([D2],2)", w.Form.FitnessFunction);
          Assert.Equal(listed, w.Results);
+         Assert.Contains("Speed: ", listed);
          Assert.True(w.SolveEnabled);
 
          w.Press("btnFineTune");
@@ -626,6 +630,12 @@ public class HiveMindFormTests
          Assert.Equal("", w.Results);
          Assert.Equal(30, w.Get<NumericUpDown>("SelectParticles").Value);
          Assert.False(w.Get<System.Windows.Forms.Timer>("SolveMonitor").Enabled);
+         Assert.False(w.SolveEnabled);
+         // an empty grid left blank is not a problem to solve
+         w.Edit("dgDimensions", 0, 0, "");
+         Assert.False(w.SolveEnabled);
+         w.Defaults(1, 5);
+         Assert.True(w.SolveEnabled);
       });
    }
 

@@ -1227,6 +1227,7 @@ namespace HiveMind
                 // If no variables are inserted, there is nothing to check
                 if ((dgDimensions.Rows.Count - 1) == 0)
                 {
+                    InputsAreOK = false;
                     return;
                 }
 
@@ -1983,6 +1984,7 @@ namespace HiveMind
 
                 hmeng = null;
                 SolveMonitor.Enabled = false;
+                setButtonsStates(0);
             }
             catch (Exception exp)
             {
@@ -2355,6 +2357,7 @@ namespace HiveMind
 
 
                 // Displays the last solution found for these parameters and draws the plot data
+                updateGlobalVectors();
                 if (hmeng.SolutionFound != null)
                 {
                     Solution_for_Display = hmeng.SolutionFound;
