@@ -91,6 +91,14 @@ public class UserDefinedEditorJobsTests
          Pick(w, "cBoxBoolState", 0);
          Assert.False(w.Get<CheckBox>("aaValueCheckBox").Checked);
          Fields(obj, "value", "Valve", "False", "Valve.AccessMode", "Output");
+
+         // a category picked while the name box is being retyped is not stored, and the next one is
+         TextBox name = w.Get<TextBox>("attrNameTextBox");
+         name.Text = "";
+         Pick(w, "categoryComboBox", 3);
+         name.Text = "Valve";
+         Pick(w, "categoryComboBox", 1);
+         Fields(obj, "attributecategory", "Valve", "3");
       });
    }
 
@@ -109,7 +117,7 @@ public class UserDefinedEditorJobsTests
          Click(w, "locklevelAlarmed");
          Menu(w, "aaSecurityClassificationGroupIcon3", 5);
          Fields(obj, "lock", "Level.Hi.Priority", "MxLockedInMe", "Level.LoLo.DescAttrName", "MxLockedInMe",
-            "Level.LevelAlarm.TimeDeadband", "MxLockedInMe", "Level.ROC.EvalPeriod", "MxUnLocked");
+            "Level.LevelAlarm.TimeDeadband", "MxLockedInMe", "Level.ROC.EvalPeriod", "MxUnLocked", "Level.HiHi.Limit", "MxUnLocked");
          Fields(obj, "securityclassification", "Level.LevelAlarm.ValueDeadband", "mxsecurityconfigure",
             "Level.Dev.Target", "mxsecurityoperate");
          Click(w, "lockhiPriority");

@@ -243,6 +243,22 @@ public class UserDefinedEditorJobTests
          Assert.Null(obj.get_Data("Valve.Hi.Limit", "value"));
          Assert.Equal(0, list.Items[0].ImageIndex);
          Assert.Equal("Valve", list.Items[0].SubItems[1].Text);
+
+         // a type picked while the name box is empty changes nothing, and the access mode and the
+         // next type change still work
+         TextBox name = w.Get<TextBox>("attrNameTextBox");
+         name.Text = "";
+         kind.SelectedItem = "Analog";
+         UserDefinedEditorHost.Pump();
+         name.Text = "Valve";
+         Assert.Equal(1, obj.get_Data("Valve", "type"));
+         w.Get<ComboBox>("modeComboBox").SelectedIndex = 2;
+         UserDefinedEditorHost.Pump();
+         Assert.Equal("Output", obj.get_Data("Valve.AccessMode", "value"));
+         kind.SelectedItem = "Discrete";
+         kind.SelectedItem = "Analog";
+         UserDefinedEditorHost.Pump();
+         Assert.Equal(2, obj.get_Data("Valve", "type"));
       });
    }
 
@@ -253,7 +269,7 @@ public class UserDefinedEditorJobTests
       {
          w.Select("inheritedAttributeListView", "Pressure [$Tank]");
          Assert.Equal("Pressure", w.Get<TextBox>("attrNameTextBox").Text);
-         foreach (string field in new[] { "attrNameTextBox", "typeComboBox", "cBoxFieldAttrType", "categoryComboBox", "aaValueTextBox", "deleteAttrButton", "modeComboBox", "levelAlarmedCheckBox" })
+         foreach (string field in new[] { "attrNameTextBox", "typeComboBox", "cBoxFieldAttrType", "categoryComboBox", "aaValueTextBox", "deleteAttrButton", "modeComboBox", "levelAlarmedCheckBox", "inputSourceTextBox", "aaValueDeadband" })
             Assert.False(w.Get<Control>(field).Enabled, field);
 
          w.Select("attributeListView", "Level");

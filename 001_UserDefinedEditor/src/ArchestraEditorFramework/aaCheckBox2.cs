@@ -258,9 +258,9 @@ namespace ArchestraEditorFramework
             }
             else if (Attr == m_PropertyReadOnly)
             {
-               // The read-only flag is ignored on a read-only form or when the box was disabled by
-               // the editor, so it cannot re-enable such a box.
-               if (m_ParentForm != null && !m_ParentForm.ReadOnly && m_bEditorEnabled)
+               // The read-only flag is ignored on a read-only form. It is remembered when the box
+               // was disabled by the editor, but cannot re-enable such a box.
+               if (m_ParentForm != null && !m_ParentForm.ReadOnly)
                {
                   if (Val != null)
                   {
@@ -272,7 +272,7 @@ namespace ArchestraEditorFramework
                      else
                      {
                         m_bCASEnabled = true;
-                        base.Enabled = true;
+                        base.Enabled = m_bEditorEnabled;
                      }
                   }
                   else
@@ -482,7 +482,7 @@ namespace ArchestraEditorFramework
             // Remembers the editor's choice; DataChange uses it to decide whether the read-only
             // flag may change the state.
             m_bEditorEnabled = value;
-            base.Enabled = value;
+            base.Enabled = value && m_bCASEnabled;
          }
       }
    }

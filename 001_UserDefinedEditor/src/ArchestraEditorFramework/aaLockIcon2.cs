@@ -251,8 +251,9 @@ namespace ArchestraEditorFramework
 				}
 				else if (SubItemStr == m_PropertyReadOnly)
 				{
-					// Update new enabled state from CAS
-					if (m_ParentForm != null && !m_ParentForm.ReadOnly && m_bEditorEnabled)
+					// Update new enabled state from CAS; it enables the icon only while the
+					// editor keeps it enabled
+					if (m_ParentForm != null && !m_ParentForm.ReadOnly)
 					{
 						if (Val != null)
 						{
@@ -266,7 +267,7 @@ namespace ArchestraEditorFramework
 							else
 							{
 								m_bCASEnabled = true;
-								base.Enabled = true;
+								base.Enabled = m_bEditorEnabled;
 							}
 						}
 						else
@@ -444,7 +445,8 @@ namespace ArchestraEditorFramework
 				// icon enabled.
 				m_bEditorEnabled = value;
 
-				base.Enabled = value;
+				// An icon whose lock is read-only stays disabled.
+				base.Enabled = value && m_bCASEnabled;
 
 				if (this.Enabled)
 				{
@@ -563,9 +565,8 @@ namespace ArchestraEditorFramework
 
 		public void SetLockState(int State)
 		{
-			// A disabled icon still accepts a request while its current state is locked or
-			// unlocked; in other states it is ignored.
-			if (!this.Enabled && m_State != 1 && m_State != 2)
+			// A disabled icon ignores the request, as a click on it does.
+			if (!this.Enabled)
 				return;
 
 			//Attribute and ParentForm have to be set

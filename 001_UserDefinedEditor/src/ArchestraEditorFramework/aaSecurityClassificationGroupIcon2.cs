@@ -528,7 +528,7 @@ namespace ArchestraEditorFramework
     /// <summary> 
     /// Clean up any resources being used.
     /// </summary>
-    protected void Dispose( bool disposing )
+    protected override void Dispose( bool disposing )
     {
       if( disposing )
       {
@@ -663,7 +663,7 @@ namespace ArchestraEditorFramework
     {
       // Updates are ignored until the editor reports ready. EditorLoaded then does the first full
       // update.
-      if (m_ParentForm.EditorReady)
+      if (m_ParentForm != null && m_ParentForm.EditorReady)
       {
         if (m_bSettingSecurityState == false)
         {

@@ -300,22 +300,22 @@ namespace ArchestraEditorFramework
 				}
 				else if(strProp == m_PropertyReadOnly)
 				{
-					// The readonly sub-property is ignored when the whole form is read-only or the
-					// editor turned this control off through Enabled. A true value clears only the
-					// CAS flag and leaves the control enabled. A null value disables the control
-					// outright.
-					if (!m_ParentForm.ReadOnly && this.m_bEditorEnabled)
+					// The readonly sub-property is ignored when the whole form is read-only. While the
+					// editor keeps this control off through Enabled, a false value does not enable
+					// it. A true or null value disables the control.
+					if (!m_ParentForm.ReadOnly)
 					{
 						if (Val != null)
 						{
 							if (Convert.ToBoolean(Val) == true)
 							{
 								this.m_bCASEnabled = false;
+								base.Enabled = false;
 							}	
 							else
 							{
 								this.m_bCASEnabled = true;
-								base.Enabled = true;
+								base.Enabled = this.m_bEditorEnabled;
 							}
 						}
 						else
@@ -508,10 +508,10 @@ namespace ArchestraEditorFramework
 		private void MenuOnClick(Object obj, EventArgs ea)
 		{		
 			miSelection = (MenuItem) obj;
-			m_CurrentSecurityClassification = miSelection.Index;
+			m_CurrentSecurityClassification = miSelection.Index + 1; //adjust for added "Undefined" string
 
 			if (m_Attribute != null && m_Attribute != "" && m_ParentForm != null)
-				m_ParentForm.SetData(m_Attribute, m_Property,astrIconName[m_CurrentSecurityClassification]);
+				m_ParentForm.SetData(m_Attribute, m_Property,astrIconName[miSelection.Index]);
 
 		}
 
@@ -667,13 +667,13 @@ namespace ArchestraEditorFramework
 			if(this.Enabled == false)
 				return;
 			
-			// State indexes astrIconName directly, so it must be in the range 0 to 6. The call
-			// does nothing until the editor is ready and an attribute is bound, and it does
-			// nothing while a DataChange is being handled.
+			// State indexes astrIconName directly, so it must be in the range 0 to 6; the stored
+			// classification is one more. The call does nothing until the editor is ready and an
+			// attribute is bound, and it does nothing while a DataChange is being handled.
 			if (m_Attribute != null && m_Attribute != "" && m_ParentForm != null && m_ParentForm.EditorReady && !m_bDataChange)
 			{
-				this.m_CurrentSecurityClassification = State;
-				m_ParentForm.SetData(m_Attribute, m_Property, astrIconName[m_CurrentSecurityClassification]);
+				this.m_CurrentSecurityClassification = State + 1;
+				m_ParentForm.SetData(m_Attribute, m_Property, astrIconName[State]);
 			}
 		}
 
@@ -748,9 +748,10 @@ namespace ArchestraEditorFramework
 					return;
 
 				// The requested state is remembered so that the readonly sub-property handler in
-				// DataChange does not override a control the editor turned off.
+				// DataChange does not override a control the editor turned off; a read-only
+				// classification keeps the control off.
 				m_bEditorEnabled = value;
-				base.Enabled = value;
+				base.Enabled = value && m_bCASEnabled;
 
 				if (this.Enabled)
 				{

@@ -108,9 +108,10 @@ namespace ArchestraEditorFramework
 				}
 				else if ( SubItemStr == m_PropertyReadOnly )  
 				{
-					// Read-only notifications are ignored while the form is read-only or the
-					// editor has disabled the box through Enabled, so they can never re-enable it.
-					if( m_ParentForm != null && !m_ParentForm.ReadOnly && m_bEditorEnabled )
+					// Read-only notifications are ignored while the form is read-only. They are
+					// remembered while the editor has disabled the box through Enabled, but can
+					// never re-enable it.
+					if( m_ParentForm != null && !m_ParentForm.ReadOnly )
 					{
 						if( sVal != null )
 						{
@@ -122,7 +123,7 @@ namespace ArchestraEditorFramework
 							else
 							{
 								m_bCASEnabled = true;
-								base.Enabled = true;
+								base.Enabled = m_bEditorEnabled;
 							}
 						}
 						else
@@ -299,7 +300,8 @@ namespace ArchestraEditorFramework
                 // Don't want to save this, just store to restore later
                 m_bEditorEnabled = value;
 
-                base.Enabled = value;
+                // A box whose attribute is read-only stays disabled.
+                base.Enabled = value && m_bCASEnabled;
             }
         }		        
 	#region Class Implementation								

@@ -477,9 +477,9 @@ namespace UserDefinedEditor
                 if (!isMyListView) return;
 
                 string pack = "ChangeType:";
-                string type = typeComboBox.GetItemText(typeComboBox.SelectedItem);
-                // The command is built from the shown label, e.g. label "Float" on attribute
-                // "Level" sends "ChangeType:Level:FloatAttr".
+                string type = new string[] { "Integer", "Float", "Double" }[typeComboBox.SelectedIndex];
+                // The command is built from the type at the shown label's index, e.g. "Float" on
+                // attribute "Level" sends "ChangeType:Level:FloatAttr", whatever the language.
                 string analogType = string.Format(":{0}Attr", type);
                 int selectedIndex = attributeListView.SelectedItems.Count > 0 ? attributeListView.SelectedItems[0].Index : -1;
                 if (selectedIndex == -1) return;

@@ -77,7 +77,7 @@ namespace UserDefinedEditor
                             // default name of that type continue from it. ImageIndex 0 marks a
                             // discrete item.
                             nNewIndex = i;
-                            if (this.attributeListView.Items[nRowIndex].ImageIndex + 1 == 1)
+                            if (this.attributeListView.Items[i].ImageIndex + 1 == 1)
                             {
                                 //Discrete
                                 this.strLastDiscreteAttrName = NewText;
@@ -97,7 +97,7 @@ namespace UserDefinedEditor
                             if (strOldName == this.attributeListView.Items[i].SubItems[1].Text)
                             {
                                 nNewIndex = i;
-                                if (this.attributeListView.Items[nRowIndex].ImageIndex + 1 == 1)
+                                if (this.attributeListView.Items[i].ImageIndex + 1 == 1)
                                 {
                                     //Discrete
                                     this.strLastDiscreteAttrName = strOldName;
@@ -358,7 +358,10 @@ namespace UserDefinedEditor
                             string strAttrName = this.attrNameTextBox.Text;
 
                             if (strAttrName.Length == 0)
+                            {
+                                m_battributeCategorySelectChange = false;
                                 return;
+                            }
 
                             AttrCategoryOptions attrCategory = (AttrCategoryOptions)this.categoryComboBox.SelectedItem;
 
@@ -626,15 +629,15 @@ namespace UserDefinedEditor
             if (this.attrNameTextBox.Text.Length > 0)
             {
                 //Toggle between "AnalogAttr" and "DiscreteAttr"
-                String strAppendCommand = String.Format(":{0}Attr", this.cBoxFieldAttrType.Text == strDiscrLabel ? strDiscrLabel : strIntegerLabel);
+                String strAppendCommand = String.Format(":{0}Attr", this.cBoxFieldAttrType.Text == strDiscrLabel ? "Discrete" : "Integer");
 
                 Logger.LogTrace("The requested new type is " + strAppendCommand);
 
                 // Read before the command so the category can be written back to the retyped
                 // attribute.
                 int nCurrentCategory = Convert.ToInt32(this.m_CAS.get_Data(this.attrNameTextBox.Text, "attributecategory"));
-                // The command has the form "ChangeType:<name>:<label>Attr", where the label is the
-                // discrete label or otherwise the integer label.
+                // The command has the form "ChangeType:<name>:<type>Attr", where the type is
+                // Discrete for the discrete label or otherwise Integer.
                 m_CAS.set_Data("_command", "", strCommand + this.attrNameTextBox.Text + strAppendCommand);
 
                 //Preserve the attribute's category for the new type
@@ -655,6 +658,9 @@ namespace UserDefinedEditor
                 {
                     //Somehow we are not able to select it.
                     this.LogWarning("Exception during type switch");
+                    this.modeComboBox.Items.Clear();
+                    this.SetAccessModeSource();
+                    this.modeComboBox.Attribute = strTemp;
                     this.m_changingAttributeType = false;
                     return;
                 }
@@ -669,6 +675,10 @@ namespace UserDefinedEditor
             }
             else
             {
+                this.modeComboBox.Items.Clear();
+                this.SetAccessModeSource();
+                this.modeComboBox.Attribute = strTemp;
+                this.m_changingAttributeType = false;
                 return;
             }
 

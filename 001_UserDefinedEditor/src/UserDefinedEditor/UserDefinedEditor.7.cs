@@ -640,7 +640,7 @@ namespace UserDefinedEditor
                 aaDiscreteValueLockIcon.Enabled = modeValueLock;
             aaDiscreteValueSecurityClassificationIcon.Enabled = modeValueSecurity;
             // analog value
-            aaValueTextBox.Enabled = modeValue;
+            aaValueTextBox.Enabled = modeValue && !m_editorIsReadOnly;
             if (bAttrXLockedInTemplate == true)
                 aaValueLockIcon.Enabled = false;
             else
