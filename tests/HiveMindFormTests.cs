@@ -571,6 +571,10 @@ public class HiveMindFormTests
          Assert.Equal(40, w.Get<NumericUpDown>("SelectGenerations").Value);
          Assert.Equal(first, w.Listed()[0]);
          Assert.EndsWith("/40", w.Get<ToolStripStatusLabel>("GenerationLabel").Text);
+         // the memory holds ten solutions, and no more
+         for (int i = 0; i < 9; i++)
+            w.Press("btnStoreCurrentSolution");
+         Assert.Equal(HiveMindForm.LOGMAXIMUM, stored.Items.Count);
          Assert.Empty(w.Dialogs);
       });
    }

@@ -937,7 +937,7 @@ namespace HiveMind
         {
             try
             {
-                if (CurrentlyLogged < LOGMAXIMUM - 1 && hmeng != null)
+                if (CurrentlyLogged < LOGMAXIMUM && hmeng != null)
                 {
                     HMElog[CurrentlyLogged] = hmeng;
                     HMLlog[CurrentlyLogged] = Logger;
@@ -1479,7 +1479,7 @@ namespace HiveMind
 
                     consts[i] = temp1;
 
-                    ConstsNames[i] = dgConsts[0, i].ToString();
+                    ConstsNames[i] = Convert.ToString(dgConsts[0, i].Value);
                 }
 
                 // Number of constants and total numbers of dimensions.
@@ -1698,6 +1698,7 @@ namespace HiveMind
 
                 DialogResult dialogResult = form.ShowDialog();
                 value = textBox.Text;
+                form.Dispose();
 
                 return dialogResult;
             }
@@ -2415,9 +2416,9 @@ namespace HiveMind
                     {
                         if (((dgDimensions[0, i].Value.Equals("")) || dgDimensions[0, i].Value.Equals(" ") || dgDimensions[0, i].Value.Equals("   ")))
                         {
-                            if (((dgDimensions[1, i].Value.Equals("")) || dgDimensions[1, i].Value.Equals(" ") || dgDimensions[1, i].Value.Equals("   ")))
+                            if ((dgDimensions[1, i].Value == null || (dgDimensions[1, i].Value.Equals("")) || dgDimensions[1, i].Value.Equals(" ") || dgDimensions[1, i].Value.Equals("   ")))
                             {
-                                if (((dgDimensions[2, i].Value.Equals("")) || dgDimensions[2, i].Value.Equals(" ") || dgDimensions[2, i].Value.Equals("   ")))
+                                if ((dgDimensions[2, i].Value == null || (dgDimensions[2, i].Value.Equals("")) || dgDimensions[2, i].Value.Equals(" ") || dgDimensions[2, i].Value.Equals("   ")))
                                 {
                                     marked[num] = i;
                                     num++;
@@ -2488,7 +2489,7 @@ namespace HiveMind
                 {
                     if (dgConsts[0, i].Value != null)
                     {
-                        if (dgConsts[1, i] != null)
+                        if (dgConsts[1, i].Value != null)
                         {
                             if (((dgConsts[0, i].Value.Equals("")) || dgConsts[0, i].Value.Equals(" ") || dgConsts[0, i].Value.Equals("   ")) && ((dgConsts[1, i].Value.Equals("")) || dgConsts[1, i].Value.Equals(" ") || dgConsts[1, i].Value.Equals("   ")))
                             {
