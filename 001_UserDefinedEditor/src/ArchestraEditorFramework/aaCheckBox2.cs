@@ -479,8 +479,8 @@ namespace ArchestraEditorFramework
             if (m_ParentForm != null && m_ParentForm.ReadOnly)
                return;
 
-            // Remembers the editor's choice; DataChange uses it to decide whether the read-only
-            // flag may change the state.
+            // Remembers the editor's choice; DataChange uses it to decide whether a cleared
+            // read-only flag may enable the box.
             m_bEditorEnabled = value;
             base.Enabled = value && m_bCASEnabled;
          }

@@ -441,8 +441,8 @@ namespace ArchestraEditorFramework
                     return;
                 }
 
-				// Remembered so later security updates only take effect while the host keeps the
-				// icon enabled.
+				// Remembered so later security updates can enable the icon only while the host
+				// keeps it enabled.
 				m_bEditorEnabled = value;
 
 				// An icon whose lock is read-only stays disabled.
