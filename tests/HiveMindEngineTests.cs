@@ -9,7 +9,7 @@ using Xunit;
 namespace HiveMindTests
 {
     /// <summary>
-    /// The example program's jobs, run through its own Program class, and the engine's rules.
+    /// The example program's runs, made through its own Program class, and the engine's rules.
     /// </summary>
     public class HiveMindEngineTests
     {

@@ -141,7 +141,7 @@ public class UserDefinedEditorTests
    }
 }
 
-public class UserDefinedEditorJobTests
+public class UserDefinedEditorAttributeListTests
 {
    [Fact]
    public void AddDiscreteAndAnalogAttributes()

@@ -7,9 +7,9 @@ using UserDefinedEditorExample;
 using Xunit;
 
 /// <summary>
-/// Jobs 7 to 11 of the editor, done in the example's window as a user would: pick, click, type.
+/// The selected attribute's fields, icons and panels, set in the example's window as a user would: pick, click, type.
 /// </summary>
-public class UserDefinedEditorJobsTests
+public class UserDefinedEditorAttributeFieldsTests
 {
    // A control the user can reach: shown and enabled.
    static T Usable<T>(EditorWindow w, string name) where T : Control
