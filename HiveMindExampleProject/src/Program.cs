@@ -120,18 +120,18 @@ namespace HiveMindExampleProject
                                                                                                              // this can be used in some cases, where by nature the fitness fuction is separate
 
 
-                int MaxRuntimeInMiliSeconds = 500;
+                int MaxGenerations = 500;
                 
-                int MaxGens = 200;
+                int MaxStall = 200;
                 if (!synq)
                 {
                     // solve using the a-synchronous solve method - at the end the event at the end returns the Solution found
-                    hmeng.Solve(MaxRuntimeInMiliSeconds, MaxGens, 0);
+                    hmeng.Solve(MaxGenerations, MaxStall, 0);
                 }
                 else
                 {
                     // solve using the synchronous solve method - use the solution as an out variable.
-                    hmeng.SolveSync(MaxRuntimeInMiliSeconds, MaxGens, 0, 30);
+                    hmeng.SolveSync(MaxGenerations, MaxStall, 0, 30);
 
                     // Called directly here as well as being subscribed to Solution_Found_Event, so
                     // the result may print more than once if the engine also raises the event on a
@@ -167,17 +167,17 @@ namespace HiveMindExampleProject
                 hmeng.SetFitnessFunction("[D1]*[D1]+[D2]*[D2]");
 
 
-                int MaxRuntimeInMiliSeconds = 500;
-                int MaxGens = 200;
+                int MaxGenerations = 500;
+                int MaxStall = 200;
                 if (!synq)
                 {
                     // solve using the a-synchronous solve method - at the end the event at the end returns the Solution found
-                    hmeng.Solve(MaxRuntimeInMiliSeconds, MaxGens, 0);
+                    hmeng.Solve(MaxGenerations, MaxStall, 0);
                 }
                 else
                 {
                     // solve using the synchronous solve method - use the solution as an out variable.
-                    hmeng.SolveSync(MaxRuntimeInMiliSeconds, MaxGens, 0, 30);
+                    hmeng.SolveSync(MaxGenerations, MaxStall, 0, 30);
 
                     Display_Solution(hmeng.SolutionFound);
                 }
