@@ -561,11 +561,11 @@ namespace HiveMind
 
                 if (FineTuneBeingPerformed)
                 {
-                    if (GenerationProgress.Value >= ( (9 * (GenerationProgress.Maximum - GenerationProgress.Minimum)) / LOGMAXIMUM))
+                    if (GenerationProgress.Value >= ( (9 * (GenerationProgress.Maximum - GenerationProgress.Minimum)) / 10))
                         GenerationProgress.Value = GenerationProgress.Minimum;
 
                     int update_step = GenerationProgress.Maximum - GenerationProgress.Minimum;
-                    update_step /= LOGMAXIMUM;
+                    update_step /= 10;
 
                     GenerationProgress.Value += (update_step);
 
@@ -1688,7 +1688,7 @@ namespace HiveMind
                 form.ClientSize = new System.Drawing.Size(800, 300);
                 form.Controls.AddRange(new Control[] { label, textBox, buttonOk, buttonCancel, rb1, rb2, rb3 });
 
-                form.ClientSize = new System.Drawing.Size(Math.Max(600, label.Right + LOGMAXIMUM), form.ClientSize.Height);
+                form.ClientSize = new System.Drawing.Size(Math.Max(600, label.Right + 10), form.ClientSize.Height);
                 form.FormBorderStyle = FormBorderStyle.FixedDialog;
                 form.StartPosition = FormStartPosition.CenterScreen;
                 form.MinimizeBox = false;
