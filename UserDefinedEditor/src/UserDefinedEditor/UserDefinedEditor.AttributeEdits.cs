@@ -312,15 +312,15 @@ namespace UserDefinedEditor
 
         private void checkEnableOnOffMsg_DataChanged(Object sender, DataChangeEventArgs e)
 		{
-            this.offMsgTextBox.Enabled = (bool)checkEnableOnOffMsg.Checked;
-            this.onMsgTextBox.Enabled = (bool)checkEnableOnOffMsg.Checked;
-            this.label5.Enabled = (bool)checkEnableOnOffMsg.Checked;
-            this.label6.Enabled = (bool)checkEnableOnOffMsg.Checked;
+            this.offMsgTextBox.Enabled = checkEnableOnOffMsg.Checked;
+            this.onMsgTextBox.Enabled = checkEnableOnOffMsg.Checked;
+            this.label5.Enabled = checkEnableOnOffMsg.Checked;
+            this.label6.Enabled = checkEnableOnOffMsg.Checked;
 
             // The lock boxes are enabled only when editing a template and the on/off messages are
             // enabled.
-            this.lockOnMsg.Enabled = (bool)checkEnableOnOffMsg.Checked && m_isTemplate;
-            this.lockOffMsg.Enabled = (bool)checkEnableOnOffMsg.Checked && m_isTemplate;
+            this.lockOnMsg.Enabled = checkEnableOnOffMsg.Checked && m_isTemplate;
+            this.lockOffMsg.Enabled = checkEnableOnOffMsg.Checked && m_isTemplate;
 
 			//Whenever this values changes update the combo element
             this.RefreshBooleanAlarmStateCombo();
@@ -444,7 +444,7 @@ namespace UserDefinedEditor
                 return;
 
 			//Make sure that we have a change
-            int nAccessMode = (int)this.GetAccessModeValueFromName(System.Convert.ToString(this.m_CAS.get_Data(this.attrNameTextBox.Text + ".AccessMode", "value")));
+            int nAccessMode = this.GetAccessModeValueFromName(System.Convert.ToString(this.m_CAS.get_Data(this.attrNameTextBox.Text + ".AccessMode", "value")));
             // Repeated notifications for the same mode return here, so the category list is
             // rebuilt only when the mode actually changes.
             if (this.m_lastAccessMode == nAccessMode)

@@ -17,7 +17,7 @@ namespace UserDefinedEditor
       private void DeleteAttributes()
       {
          // Confirm the delete
-         if (MessageBox.Show((string)m_CAS.get_LocalizedText("ConfirmMultDelete", "Archestra:userdefined3.aadct"), (string)m_CAS.get_LocalizedText("ArchestraIDE", "Archestra:userdefined3.aadct"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+         if (MessageBox.Show(m_CAS.get_LocalizedText("ConfirmMultDelete", "Archestra:userdefined3.aadct"), m_CAS.get_LocalizedText("ArchestraIDE", "Archestra:userdefined3.aadct"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
          {
             return;
          }
