@@ -549,7 +549,7 @@ namespace UserDefinedEditor
             // These indexes rely on the item order in SetAccessModeSource: 0 input, 1
             // input/output, 2 output. With no selection (-1) every flag stays false and all mode
             // controls are disabled.
-            if (modeComboBox.SelectedIndex == Convert.ToInt32(0))
+            if (modeComboBox.SelectedIndex == 0)
             {
                 //input
                 modeInputSource = true;
@@ -563,7 +563,7 @@ namespace UserDefinedEditor
                 else
                     modeValueDeadband = true;
             }
-            else if (modeComboBox.SelectedIndex == Convert.ToInt32(1))
+            else if (modeComboBox.SelectedIndex == 1)
             {
                 //inputoutput
                 modeInputSource = true;
@@ -590,7 +590,7 @@ namespace UserDefinedEditor
                     modeValueDeadband = true;
 
             }
-            else if (modeComboBox.SelectedIndex == Convert.ToInt32(2))
+            else if (modeComboBox.SelectedIndex == 2)
             {
                 //output
                 modeOutputDestination = true;
@@ -664,7 +664,7 @@ namespace UserDefinedEditor
             {
                 // Linear (index 1) disables the EU range and clamp controls, and none (index 0)
                 // enables them again.
-                if (conversionModeComboBox.SelectedIndex == Convert.ToInt32(1))
+                if (conversionModeComboBox.SelectedIndex == 1)
                 {
                     //linear
                     if (Convert.ToString(GetData(attrNameTextBox.Text + ".EngUnitsRangeMin", "lock")).CompareTo("MxLockedInParent") != 0)
@@ -686,7 +686,7 @@ namespace UserDefinedEditor
                         securityclampEnabled.Enabled = false;
                     }
                 }
-                else if (conversionModeComboBox.SelectedIndex == Convert.ToInt32(0))
+                else if (conversionModeComboBox.SelectedIndex == 0)
                 {
                     //none
                     if (Convert.ToString(GetData(attrNameTextBox.Text + ".EngUnitsRangeMin", "lock")).CompareTo("MxLockedInParent") != 0)
