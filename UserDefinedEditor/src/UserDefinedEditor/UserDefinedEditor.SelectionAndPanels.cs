@@ -695,8 +695,7 @@ namespace UserDefinedEditor
 
             // New analog attributes are always created as integer, e.g.
             // "CREATE:<name>:IntegerAttr". They can be retyped afterwards through typeComboBox.
-            string strCommandToSend = strAddAttribute + sInitialAttributeName + (bDiscrete ? attrTypeSuffixes[0] : attrTypeSuffixes[1]);
-            m_CAS.set_Data("_command", "", strCommandToSend);
+            m_CAS.set_Data("_command", "", strAddAttribute + sInitialAttributeName + (bDiscrete ? attrTypeSuffixes[0] : attrTypeSuffixes[1]));
             int iRetVal = (int)m_CAS.get_Data("beo:ErrorCode", ""); // retrieve error-code
             string strSAFWSetAliasDialogCaption = m_CAS.get_LocalizedText("AttributeNameFormCaption", "Archestra:userdefined3.aadct");
             string strSAFWSetAliasDialogMessage;
