@@ -77,7 +77,7 @@ namespace UserDefinedEditor
                             // default name of that type continue from it. ImageIndex 0 marks a
                             // discrete item.
                             nNewIndex = i;
-                            if (this.attributeListView.Items[i].ImageIndex + 1 == 1)
+                            if (this.attributeListView.Items[i].ImageIndex + 1 == (int)DataTypeEnum.boolIconIndex)
                             {
                                 //Discrete
                                 this.strLastDiscreteAttrName = NewText;
@@ -97,7 +97,7 @@ namespace UserDefinedEditor
                             if (strOldName == this.attributeListView.Items[i].SubItems[1].Text)
                             {
                                 nNewIndex = i;
-                                if (this.attributeListView.Items[i].ImageIndex + 1 == 1)
+                                if (this.attributeListView.Items[i].ImageIndex + 1 == (int)DataTypeEnum.boolIconIndex)
                                 {
                                     //Discrete
                                     this.strLastDiscreteAttrName = strOldName;

@@ -211,7 +211,7 @@ namespace UserDefinedEditor
                 typeComboBox.Enabled = !ReadOnly;
             }
 
-            if (attributeType == 1)
+            if (attributeType == (int)eDataType.eDataTypeBool)
             {
                 UpdateFieldAttributeType(true);
             }
