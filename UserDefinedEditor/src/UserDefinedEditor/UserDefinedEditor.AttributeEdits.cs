@@ -454,24 +454,24 @@ namespace UserDefinedEditor
 
             //Get the current attribute category
             AttrCategoryOptions attrCategory = null;
-            // Despite its name, this holds the stored attribute category. -1 means the combo had
-            // no selection, and that later defaults to user write.
-            int nAttrType = -1;
+            // The stored attribute category. -1 means the combo had no selection, and that later
+            // defaults to user write.
+            int nAttrCategory = -1;
 
             if (this.categoryComboBox.SelectedItem == null)
             {
-                nAttrType = -1;
+                nAttrCategory = -1;
             }
             else
             {
-                nAttrType = System.Convert.ToInt32(this.m_CAS.get_Data(this.attrNameTextBox.Text, "attributecategory"));
+                nAttrCategory = System.Convert.ToInt32(this.m_CAS.get_Data(this.attrNameTextBox.Text, "attributecategory"));
 
                 // Any stored category other than the three checked here is treated as user write.
-                if (nAttrType == this.m_attrCalc.category)
+                if (nAttrCategory == this.m_attrCalc.category)
                     attrCategory = this.m_attrCalc;
-                else if (nAttrType == this.m_attrCalcR.category)
+                else if (nAttrCategory == this.m_attrCalcR.category)
                     attrCategory = this.m_attrCalcR;
-                else if (nAttrType == this.m_attrObjWrite.category)
+                else if (nAttrCategory == this.m_attrObjWrite.category)
                     attrCategory = this.m_attrObjWrite;
                 else
                     attrCategory = this.m_attrUserWrite;
@@ -494,7 +494,7 @@ namespace UserDefinedEditor
                 this.categoryComboBox.Items.Add(this.m_attrObjWrite);
                 // SelectedItem is assigned only after the items are added, since the combo can
                 // only select an item in its list.
-                if (nAttrType == -1)
+                if (nAttrCategory == -1)
                     this.categoryComboBox.SelectedItem = this.m_attrUserWrite;
                 else
                     this.categoryComboBox.SelectedItem = attrCategory;
@@ -519,7 +519,7 @@ namespace UserDefinedEditor
                 this.categoryComboBox.Items.Add(this.m_attrUserWrite);
                 this.categoryComboBox.Items.Add(this.m_attrObjWrite);
 
-                if (nAttrType == -1)
+                if (nAttrCategory == -1)
                     this.categoryComboBox.SelectedItem = this.m_attrUserWrite;
                 else if (attrCategory.category != this.m_attrUserWrite.category && attrCategory.category != this.m_attrObjWrite.category)
                     this.categoryComboBox.SelectedItem = this.m_attrUserWrite;	//Readonly, calcout, calcR, etc etc
