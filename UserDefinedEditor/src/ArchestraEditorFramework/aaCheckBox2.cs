@@ -373,7 +373,7 @@ namespace ArchestraEditorFramework
          {
             try
             {
-               IaaControl mySelf = this as IaaControl;
+               IaaControl mySelf = this;
                //When we set the Attribute,we should Unsubscribenvoid error before we set the new attribute
                {
                   // Drops both old subscriptions before the attribute name changes, otherwise

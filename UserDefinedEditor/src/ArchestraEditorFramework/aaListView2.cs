@@ -16,7 +16,7 @@ namespace ArchestraEditorFramework
          {//we disable add and delete visibility here
             // Casts the parent form to the user defined editor; the Add and Delete functions live
             // there.
-            UserDefinedEditor.UserDefinedEditor Editor = (UserDefinedEditor.UserDefinedEditor)(object)m_ParentForm;
+            UserDefinedEditor.UserDefinedEditor Editor = (UserDefinedEditor.UserDefinedEditor)m_ParentForm;
             if (Editor != null)
             {            
                Editor.EnableAddDeleteFunc(false);

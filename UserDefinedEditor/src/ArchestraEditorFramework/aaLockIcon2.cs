@@ -516,7 +516,7 @@ namespace ArchestraEditorFramework
 				this.Click -= new EventHandler(aaLockIcon_Click);
 				if(components != null)
 				{
-                    ((System.IDisposable)components).Dispose();
+                    components.Dispose();
 				}
 
 				if (m_LockImageList != null)

@@ -51,7 +51,7 @@ namespace ArchestraEditorFramework
 			{							
 				// Subscribe our attribute's value and read-only state
 				m_ParentForm.SubscribeData(
-					(IaaControl)this, 
+					this, 
 					m_Attribute, 
 					m_Property,
 					m_PropertyReadOnly
@@ -223,7 +223,7 @@ namespace ArchestraEditorFramework
                     // it's not lost
                     InternalSaveData();
 
-                    IaaControl thisentity = (IaaControl) this;
+                    IaaControl thisentity = this;
 
 					// Will unsubscribe if we already have a value in the property.
 					// This can be empty if we're starting a new editor and subscribing first.
