@@ -229,8 +229,7 @@ namespace ArchestraEditorFramework
             }
          }
 
-         EventArgs e = new EventArgs();
-         OnInitialized(e);
+         OnInitialized(new EventArgs());
       }
 
       void IaaControl.DataChange(object Item, object SubItem, object Val)
@@ -295,8 +294,7 @@ namespace ArchestraEditorFramework
 
          try
          {
-            DataChangeEventArgs e = new DataChangeEventArgs(Item, SubItem, Val);
-            OnDataChanged(e);
+            OnDataChanged(new DataChangeEventArgs(Item, SubItem, Val));
          }
          catch (System.Exception Ex)
          {
@@ -325,8 +323,7 @@ namespace ArchestraEditorFramework
 
          try
          {
-            EventArgs e = new EventArgs();
-            OnApplied(e);
+            OnApplied(new EventArgs());
          }
          catch (System.Exception Ex)
          {

@@ -273,15 +273,13 @@ namespace ArchestraEditorFramework
                }
             }
          }
-         EventArgs e1 = new EventArgs();
-         OnInitialized(e1);
+         OnInitialized(new EventArgs());
       }
 
       //we not subscribe any atrtibute ,but the parent side will do the send signal to us
       void IaaControl.DataChange(object sItem, object sSubItem, object sVal)
       {
-         DataChangeEventArgs e = new DataChangeEventArgs(sItem, sSubItem, sVal);
-         OnDataChanged(e);
+         OnDataChanged(new DataChangeEventArgs(sItem, sSubItem, sVal));
       }
 
       void IaaControl.Apply()
@@ -290,8 +288,7 @@ namespace ArchestraEditorFramework
             return;
          try
          {
-            EventArgs e = new EventArgs();
-            OnApplied(e);
+            OnApplied(new EventArgs());
          }
          catch (System.Exception Ex)
          {

@@ -176,8 +176,7 @@ namespace ArchestraEditorFramework
 
 			}
 
-			EventArgs e = new EventArgs();
-			OnInitialized(e);
+			OnInitialized(new EventArgs());
 		}
 
 		void IaaControl.DataChange(object sItem, object SubItem, object Val)
@@ -310,8 +309,7 @@ namespace ArchestraEditorFramework
 
 			m_bDataChange = false;
 
-			DataChangeEventArgs e = new DataChangeEventArgs(sItem, SubItem, Val);
-			OnDataChanged(e);
+			OnDataChanged(new DataChangeEventArgs(sItem, SubItem, Val));
 		}
 
 		void IaaControl.Apply()
@@ -343,8 +341,7 @@ namespace ArchestraEditorFramework
 
 			try
 			{
-				EventArgs e = new EventArgs();
-				OnApplied(e);
+				OnApplied(new EventArgs());
 			}
 			catch (System.Exception ex)
 			{

@@ -237,8 +237,7 @@ namespace ArchestraEditorFramework
       }
 
       // Initialized is raised even when ParentForm is null and nothing was set up.
-      EventArgs ea = new EventArgs();
-      this.OnInitialized( ea );
+      this.OnInitialized( new EventArgs() );
     }
     void IaaControl.Initialize( aaBaseEditorForm ParentForm )
     {
@@ -248,8 +247,7 @@ namespace ArchestraEditorFramework
     ///////////////////////////////////
     private void IaaControl_DataChange( object sItem, object sSubItem, object sVal )
     {
-      DataChangeEventArgs dcea = new DataChangeEventArgs(sItem, sSubItem, sVal);
-      this.OnDataChanged(dcea);
+      this.OnDataChanged(new DataChangeEventArgs(sItem, sSubItem, sVal));
     }
 
     void IaaControl.DataChange( object sItem, object sSubItem, object sVal )
@@ -266,8 +264,7 @@ namespace ArchestraEditorFramework
 
       try
       {
-        EventArgs ea = new EventArgs();
-        this.OnApplied( ea );
+        this.OnApplied( new EventArgs() );
       }
       catch(Exception ex)
       {

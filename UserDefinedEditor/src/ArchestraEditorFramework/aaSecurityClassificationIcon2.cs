@@ -234,8 +234,7 @@ namespace ArchestraEditorFramework
 
 			}
 
-			EventArgs e = new EventArgs();
-			OnInitialized(e);
+			OnInitialized(new EventArgs());
 		}
 
 		void IaaControl.DataChange(object sItem, object SubItem, object Val)
@@ -360,8 +359,7 @@ namespace ArchestraEditorFramework
 			// SetSecurityState again.
 			m_bDataChange = false;
 			
-			DataChangeEventArgs UpdateEvent = new DataChangeEventArgs(sItem, SubItem, Val);
-			OnDataChanged(UpdateEvent);
+			OnDataChanged(new DataChangeEventArgs(sItem, SubItem, Val));
 		}
 
 		void IaaControl.Apply()
@@ -377,8 +375,7 @@ namespace ArchestraEditorFramework
 
 			try
 			{
-				EventArgs es = new EventArgs();
-				OnApplied(es);
+				OnApplied(new EventArgs());
 			}
 			catch (Exception Ex)
 			{

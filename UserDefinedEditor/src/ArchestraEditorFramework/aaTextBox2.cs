@@ -60,8 +60,7 @@ namespace ArchestraEditorFramework
 				m_ParentForm.SetToolTip(this, m_Attribute);
 			}
 
-			EventArgs e = new EventArgs();
-			OnInitialized( e );
+			OnInitialized( new EventArgs() );
 		}
 		void IaaControl.DataChange(object sItem, object SubItem , object sVal)
 		{
@@ -150,8 +149,7 @@ namespace ArchestraEditorFramework
 			try
 			{
                 // Notify DataChanged Event
-				DataChangeEventArgs e = new DataChangeEventArgs(sItem, SubItem , sVal );
-				OnDataChanged( e );
+				OnDataChanged( new DataChangeEventArgs(sItem, SubItem , sVal ) );
 			}
 			catch( System.Exception excep )
 			{
@@ -168,8 +166,7 @@ namespace ArchestraEditorFramework
 				{
 					InternalSaveData();
 
-					EventArgs e = new EventArgs();
-					OnApplied( e );
+					OnApplied( new EventArgs() );
 				}
 				catch( System.Exception excep )
 				{
