@@ -199,10 +199,9 @@ namespace ArchestraEditorFramework
          {
             if (m_Attribute != null && m_Attribute != "")
             {
-               IaaControl mySelf = this as IaaControl;
                // Subscribes to both properties in one call; the Attribute setter does the same
                // with two calls.
-               m_ParentForm.SubscribeData(mySelf, m_Attribute, m_Property, m_PropertyReadOnly);
+               m_ParentForm.SubscribeData(this, m_Attribute, m_Property, m_PropertyReadOnly);
                m_ParentForm.SetToolTip(this, m_Attribute);
             }
 

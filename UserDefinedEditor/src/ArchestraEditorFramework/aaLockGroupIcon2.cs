@@ -455,8 +455,7 @@ namespace ArchestraEditorFramework
             {
                try
                {
-                  int locked = LockIcon.GetLockState();
-                  switch (locked)
+                  switch (LockIcon.GetLockState())
                   {
                      case 1://locked
                         if (c.Enabled)

@@ -581,10 +581,8 @@ namespace ArchestraEditorFramework
     {
       Select();
 
-        Point ptMouse = PointToClient( MousePosition );
-
       // The menu opens at the cursor position in client coordinates.
-      this.scMenu.Show( this, ptMouse );
+      this.scMenu.Show( this, PointToClient( MousePosition ) );
       
     }
 
@@ -684,11 +682,9 @@ namespace ArchestraEditorFramework
         aaSecurityClassificationIcon2 Icon = crl as aaSecurityClassificationIcon2;
         if (Icon != null)
         {
-          int State;
           try
           {
-            State = Icon.GetSecurityState();
-            switch (State)
+            switch (Icon.GetSecurityState())
             {
               case 1: if (crl.Enabled) SecurityState |= 0x02; break;
               case 2: if (crl.Enabled) SecurityState |= 0x04; break;

@@ -66,10 +66,9 @@ namespace ArchestraEditorFramework
 			{
 				if (m_Attribute != null && m_Attribute != "")
 				{
-					IaaControl ctrl = this;
 					// Binding is done here for attributes assigned before the parent form was
 					// known.
-					m_ParentForm.SubscribeData(ctrl, m_Attribute, new string[] { m_Property, m_PropertyReadOnly });
+					m_ParentForm.SubscribeData(this, m_Attribute, new string[] { m_Property, m_PropertyReadOnly });
 					m_ParentForm.SetToolTip(this, m_Attribute);
 				}
 				// An unqualified type name resolves only in the calling assembly or mscorlib. When
@@ -681,8 +680,7 @@ namespace ArchestraEditorFramework
 			if(Enabled && m_CurrentSecurityClassification != 0)
 			{
 				Select();
-				Point pt = PointToClient(Control.MousePosition);
-				scMenu.Show(this, pt);
+				scMenu.Show(this, PointToClient(Control.MousePosition));
 			}
 		}
 		protected override void OnEnabledChanged(EventArgs e)

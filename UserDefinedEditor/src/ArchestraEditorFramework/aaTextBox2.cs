@@ -431,8 +431,7 @@ namespace ArchestraEditorFramework
                                     // The current Text is passed as the sub item. A null or empty
                                     // result is treated as no selection and leaves the text
                                     // unchanged.
-                                    Object oVal = m_ParentForm.GetData( "beo:AttributeBrowser", Text );									
-                                    string strVal = Convert.ToString( oVal );
+                                    string strVal = Convert.ToString( m_ParentForm.GetData( "beo:AttributeBrowser", Text ) );
                                     if( strVal != null && strVal != "" )
                                     {
                                         Text = strVal;																
