@@ -112,7 +112,7 @@ namespace ArchestraEditorFramework
             }
             if (m_SecurityImageList != null)
             {
-              m_SecurityImageList.ImageSize = new Size(20, 20);
+              m_SecurityImageList.ImageSize = new Size(BITMAP_SIZE, BITMAP_SIZE);
               m_SecurityImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
               tImagesLoaded = 0;
               try
@@ -165,7 +165,7 @@ namespace ArchestraEditorFramework
             }
             if (m_SecurityReadOnlyImageList != null)
             {
-              m_SecurityReadOnlyImageList.ImageSize = new Size(20, 20);
+              m_SecurityReadOnlyImageList.ImageSize = new Size(BITMAP_SIZE, BITMAP_SIZE);
               m_SecurityReadOnlyImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
               tImagesLoaded = 0;
               try

@@ -94,7 +94,7 @@ namespace ArchestraEditorFramework
 							 m_SecurityImageList = new ImageList();
 						 if (m_SecurityImageList != null)
 						 {
-							 m_SecurityImageList.ImageSize = new System.Drawing.Size(20,20);
+							 m_SecurityImageList.ImageSize = new System.Drawing.Size(BITMAP_SIZE,BITMAP_SIZE);
 							 m_SecurityImageList.ColorDepth = ColorDepth.Depth8Bit;
 
 							 i = 0;
@@ -159,7 +159,7 @@ namespace ArchestraEditorFramework
 							 m_SecurityReadOnlyImageList = new ImageList();
 						 if (m_SecurityReadOnlyImageList != null)
 						 {
-							 m_SecurityReadOnlyImageList.ImageSize = new System.Drawing.Size(20,20);
+							 m_SecurityReadOnlyImageList.ImageSize = new System.Drawing.Size(BITMAP_SIZE,BITMAP_SIZE);
 							 m_SecurityReadOnlyImageList.ColorDepth = ColorDepth.Depth8Bit;
 
 							 i = 0;
