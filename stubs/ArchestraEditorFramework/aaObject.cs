@@ -310,7 +310,7 @@ namespace ArchestraEditorFramework
                   return ErrorInvalid;
                Dictionary<string, object> fields = m_Items[name];
                int oldType = (int)fields["type"];
-               if ((oldType == 1) != (newType == 1))
+               if ((oldType == (int)MxDataType.MxBoolean) != (newType == (int)MxDataType.MxBoolean))
                {
                   RemoveFields(name, false);
                   AddFields(name, newType, false);
@@ -340,7 +340,7 @@ namespace ArchestraEditorFramework
       {
          switch (type)
          {
-            case 1: return false;
+            case (int)MxDataType.MxBoolean: return false;
             case 2: return 0;
             case 3: return 0f;
             default: return 0.0;
@@ -371,7 +371,7 @@ namespace ArchestraEditorFramework
       {
          if (withSelf)
             m_Items[name] = NewItem(type, DefaultValue(type));
-         List<string> table = new List<string>(type == 1 ? DiscreteFields : AnalogFields);
+         List<string> table = new List<string>(type == (int)MxDataType.MxBoolean ? DiscreteFields : AnalogFields);
          if (withSelf)
             table.AddRange(CommonFields);
          foreach (string row in table)
@@ -380,7 +380,7 @@ namespace ArchestraEditorFramework
             string text = cols.Length > 2 ? cols[2] : "";
             switch (cols[0])
             {
-               case "b": m_Items[name + "." + cols[1]] = NewItem(1, text == "True"); break;
+               case "b": m_Items[name + "." + cols[1]] = NewItem((int)MxDataType.MxBoolean, text == "True"); break;
                case "i": m_Items[name + "." + cols[1]] = NewItem(2, int.Parse(text)); break;
                case "d": m_Items[name + "." + cols[1]] = NewItem(4, double.Parse(text, CultureInfo.InvariantCulture)); break;
                case "s": m_Items[name + "." + cols[1]] = NewItem(5, text); break;
@@ -416,7 +416,7 @@ namespace ArchestraEditorFramework
          StringBuilder xml = new StringBuilder("<AttrXML>");
          foreach (string name in names)
          {
-            xml.AppendFormat("<{0}Attr Name=\"{1}\"", (int)m_Items[name]["type"] == 1 ? "Discrete" : "Analog", SecurityElement.Escape(name));
+            xml.AppendFormat("<{0}Attr Name=\"{1}\"", (int)m_Items[name]["type"] == (int)MxDataType.MxBoolean ? "Discrete" : "Analog", SecurityElement.Escape(name));
             if (template != null)
                xml.AppendFormat(" Template=\"{0}\"", SecurityElement.Escape(template));
             xml.Append("/>");
